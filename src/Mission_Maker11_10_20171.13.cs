@@ -143,9 +143,8 @@ public partial class Mission_Maker11_10_20171 : Script
 			if (SafeCrackingPropertiesMunu.Visible == true)
 			{
 
-				// Safe cracking reuses Hack_Prop_Position for its prop location.
-				World.DrawMarker(MarkerType.DebugSphere, objectives[SafeCrackingProperttIndex].Hack_Prop_Position, new Vector3(0, 0, 0), new Vector3(0f, 180f, 0f), new Vector3(0.5f, 0.5f, 0.5f), Color.Yellow, false, true, 2);
-				Function.Call(Hash.DRAW_LINE, objectives[SafeCrackingProperttIndex].ObjectivePosition.X, objectives[SafeCrackingProperttIndex].ObjectivePosition.Y, objectives[SafeCrackingProperttIndex].ObjectivePosition.Z + 1, objectives[SafeCrackingProperttIndex].Hack_Prop_Position.X, objectives[SafeCrackingProperttIndex].Hack_Prop_Position.Y, objectives[SafeCrackingProperttIndex].Hack_Prop_Position.Z, 0, 255, 0, 255);
+				World.DrawMarker(MarkerType.DebugSphere, objectives[SafeCrackingProperttIndex].SafeCracking_Prop_Position, new Vector3(0, 0, 0), new Vector3(0f, 180f, 0f), new Vector3(0.5f, 0.5f, 0.5f), Color.Yellow, false, true, 2);
+				Function.Call(Hash.DRAW_LINE, objectives[SafeCrackingProperttIndex].ObjectivePosition.X, objectives[SafeCrackingProperttIndex].ObjectivePosition.Y, objectives[SafeCrackingProperttIndex].ObjectivePosition.Z + 1, objectives[SafeCrackingProperttIndex].SafeCracking_Prop_Position.X, objectives[SafeCrackingProperttIndex].SafeCracking_Prop_Position.Y, objectives[SafeCrackingProperttIndex].SafeCracking_Prop_Position.Z, 0, 255, 0, 255);
 				Prop[] props = World.GetNearbyProps(Spawn_loc, 2);
 
 				if (props.Count() > 0)
@@ -671,10 +670,11 @@ public partial class Mission_Maker11_10_20171 : Script
 			}
 
 			// These run every edit tick after the highlight passes: placement position, error
-			// checks and objective labels.
+			// checks, the objective menus and objective labels.
 			ProcessLoadMissionsMenuButtons();
 			SetPlacementPos();
 			CheckForObjectiveErrors();
+			RefreshObjectiveMenus();
 			DrawobjectiveInfo();
 
 
@@ -2035,10 +2035,7 @@ public partial class Mission_Maker11_10_20171 : Script
 									
 									for (int x = 0; x < objectives[i].mission_Vehicles[j].NeededForObjectives.Count; x++)
 									{
-										// The comparison uses EnterVehiclesProperttIndex, not
-										// CheckpointProperttIndex, so the highlight depends on
-										// which Enter Vehicle objective was last edited.
-										if (objectives[i].mission_Vehicles[j].NeededForObjectives[x].ObjectiveNumber == EnterVehiclesProperttIndex)
+										if (objectives[i].mission_Vehicles[j].NeededForObjectives[x].ObjectiveNumber == CheckpointProperttIndex)
 										{
 											UI.ShowSubtitle("Spawns on " + i.ToString() + " Index " + j.ToString(), 1);
 									

@@ -22,10 +22,8 @@ public partial class Mission_Maker11_10_20171 : Script
         Function.Call(Hash.REQUEST_ANIM_DICT, "mp_facial");
         Function.Call(Hash.REQUEST_ANIM_DICT, "swat");
         Function.Call(Hash.REQUEST_ANIM_DICT, "gestures@m@standing@fat");
-        // The loop exits as soon as any one of the three dictionaries has loaded, because the
-        // conditions are joined with &&. The later TASK_PLAY_ANIM calls can therefore run before
-        // the other two dictionaries are ready.
-        while (!Function.Call<Boolean>(Hash.HAS_ANIM_DICT_LOADED, "mp_facial") && !Function.Call<Boolean>(Hash.HAS_ANIM_DICT_LOADED, "swat") && !Function.Call<Boolean>(Hash.HAS_ANIM_DICT_LOADED, "gestures@m@standing@fat"))
+        // The loop waits until all three dictionaries have loaded.
+        while (!Function.Call<Boolean>(Hash.HAS_ANIM_DICT_LOADED, "mp_facial") || !Function.Call<Boolean>(Hash.HAS_ANIM_DICT_LOADED, "swat") || !Function.Call<Boolean>(Hash.HAS_ANIM_DICT_LOADED, "gestures@m@standing@fat"))
         {
             Script.Wait(100);
         }
@@ -964,7 +962,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                 {
                                     if (kill_actors_add_blips)
                                     {
-                                        if (objectives[l].mission_Actors[ii].actor == null)
+                                        if (objectives[l].mission_Actors[ii].actor != null)
                                         {
                                             objectives[l].mission_Actors[ii].actor.AddBlip();
                                             objectives[l].mission_Actors[ii].actor.CurrentBlip.Color = BlipColor.Red;
@@ -997,7 +995,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                 {
                                     if (kill_actors_add_blips)
                                     {
-                                        if (objectives[l].mission_Actors[ii].actor == null)
+                                        if (objectives[l].mission_Actors[ii].actor != null)
                                         {
                                             objectives[l].mission_Actors[ii].actor.AddBlip();
                                             objectives[l].mission_Actors[ii].actor.CurrentBlip.Color = BlipColor.Red;
@@ -1028,7 +1026,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
                                     if (kill_actors_add_blips)
                                     {
-                                        if (objectives[l].mission_Actors[ii].actor == null)
+                                        if (objectives[l].mission_Actors[ii].actor != null)
                                         {
                                             objectives[l].mission_Actors[ii].actor.AddBlip();
                                             objectives[l].mission_Actors[ii].actor.CurrentBlip.Color = BlipColor.Red;
@@ -1454,9 +1452,9 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Hack_Anim = anim;
             objective.Hack_Both = both;
 
-            // GET_RANDOM_INT_IN_RANGE leaves out its upper bound, so passing Count - 1 means the
-            // last password is never picked. With only one password, the range is 0 to 0.
-            objective.Hack_Password = HackingPasswords[Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 0, HackingPasswords.Count - 1)];
+            // GET_RANDOM_INT_IN_RANGE leaves out its upper bound, so Count lets every password
+            // be picked.
+            objective.Hack_Password = HackingPasswords[Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 0, HackingPasswords.Count)];
 
             objectives.Add(objective);
 
@@ -2798,10 +2796,7 @@ public partial class Mission_Maker11_10_20171 : Script
         if (objectiveType == "Mission_Settings_Objective")
         {
             string MissionSettings_TimesOfDay = missionData.GetValue<string>("Objectives", "Objectives[" + mission_flow + "]" + "MissionSettings_TimesOfDay", "Current");
-            // The weather is read from the TimesOfDay key, so it takes values such as "12" that
-            // match no weather case. The weather then stays unchanged unless the time string
-            // happens to be "Current".
-            string MissionSettings_Weather = missionData.GetValue<string>("Objectives", "Objectives[" + mission_flow + "]" + "MissionSettings_TimesOfDay", "Current");
+            string MissionSettings_Weather = missionData.GetValue<string>("Objectives", "Objectives[" + mission_flow + "]" + "MissionSettings_Weather", "Current");
             string MissionSettings_WantedLevel = missionData.GetValue<string>("Objectives", "Objectives[" + mission_flow + "]" + "MissionSettings_WantedLevel", "Current");
             string MissionSettings_SetWantedLevelNow = missionData.GetValue<string>("Objectives", "Objectives[" + mission_flow + "]" + "MissionSettings_SetWantedLevelNow", "Current");
             bool MissionSettings_ClearWatedLevelNow = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "MissionSettings_ClearWatedLevelNow", false);

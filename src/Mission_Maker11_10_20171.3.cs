@@ -939,7 +939,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
             if (objectivemType == "Mission_Settings_Objective")
             {
                 var timeOfDay = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]MissionSettings_TimesOfDay", "Current");
-                var weather = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]MissionSettings_TimesOfDay", "Current");
+                var weather = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]MissionSettings_Weather", "Current");
                 var wantedLevel = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]MissionSettings_WantedLevel", "Current");
                 // The wanted level and the set-now value are kept as strings, with "Current" as
                 // the default.

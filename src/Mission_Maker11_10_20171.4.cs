@@ -577,6 +577,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 mA.Remove_After = Remove_After;
                 mA.Survive_Number = Survive_Number;
                 mA.Failed_Text = Failed_Text;
+                mA.DieFromHeadShot = DieFromHeadShot;
                 if (TaskListCount > 0)
                 {
                     bool Task_Repeat = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_Repeat", false);

@@ -5,8 +5,6 @@ using GTA;
 using GTA.Native;
 using GTA.Math;
 using System.ComponentModel;
-using AMLS_NativeUI;
-using NativeUI;
 
 public partial class Mission_Maker11_10_20171 : Script
 
@@ -1245,17 +1243,15 @@ public partial class Mission_Maker11_10_20171 : Script
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]mission_Props[" + propNumber + "]rotationY = " + objectives[objectiveNumber].mission_Props[propNumber].prop.Rotation.Y);
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]mission_Props[" + propNumber + "]rotationZ = " + objectives[objectiveNumber].mission_Props[propNumber].prop.Rotation.Z);
 
-                // Every pass writes the same "NeededForObjectiveNumber" and
-                // "NeededForObjectiveType" keys with no index, so with several entries the keys
-                // repeat. NeededForObjectiveType is indexed in step with NeededForObjectiveNumber,
-                // so it must be at least as long.
+                // NeededForObjectiveType is indexed in step with NeededForObjectiveNumber, so it
+                // must be at least as long.
                 if (objectives[objectiveNumber].mission_Props[propNumber].NeededForObjectiveNumber.Count > 0)
                 {
                     saveMission.WriteLine("Objectives[" + objectiveNumber + "]mission_Props[" + propNumber + "]NeededForCount = " + objectives[objectiveNumber].mission_Props[propNumber].NeededForObjectiveNumber.Count);
                     for (int i = 0; i < objectives[objectiveNumber].mission_Props[propNumber].NeededForObjectiveNumber.Count; i++)
                     {
-                        saveMission.WriteLine("Objectives[" + objectiveNumber + "]mission_Props[" + propNumber + "]NeededForObjectiveNumber = " + objectives[objectiveNumber].mission_Props[propNumber].NeededForObjectiveNumber[i]);
-                        saveMission.WriteLine("Objectives[" + objectiveNumber + "]mission_Props[" + propNumber + "]NeededForObjectiveType = " + objectives[objectiveNumber].mission_Props[propNumber].NeededForObjectiveType[i]);
+                        saveMission.WriteLine("Objectives[" + objectiveNumber + "]mission_Props[" + propNumber + "]NeededForObjectiveNumber[" + i + "] = " + objectives[objectiveNumber].mission_Props[propNumber].NeededForObjectiveNumber[i]);
+                        saveMission.WriteLine("Objectives[" + objectiveNumber + "]mission_Props[" + propNumber + "]NeededForObjectiveType[" + i + "] = " + objectives[objectiveNumber].mission_Props[propNumber].NeededForObjectiveType[i]);
                     }
                 }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using GTA;
 using System.Windows.Forms;
 using AMLSNativeUI;
-using Compatibility;
 using GTA.Native;
 using GTA.Math;
 

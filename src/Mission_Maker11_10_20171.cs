@@ -770,7 +770,7 @@
 
                             for (int v1 = 0; v1 < SafeCracking_Props.Count; v1++)
                             {
-                                if (SafeCracking_Props[v1] == objectives[SafeCrackingProperttIndex].Hack_Anim)
+                                if (SafeCracking_Props[v1] == objectives[SafeCrackingProperttIndex].SafeCracking_Prop_Model)
                                 {
                                     SafeCrackingPropList.Index = v1;
                                 }
