@@ -84,8 +84,6 @@ public partial class Mission_Maker11_10_20171 : Script
     // Main menu and editor menu
     UIMenuItem EditModeButton;
     UIMenuItem PlayMissionButton;
-    UIMenuItem EditObjectivesButton;
-    UIMenuItem DeleteObjectivesButton;
     UIMenuItem TitleButton;
     UIMenuItem SaveMissionButton;
 

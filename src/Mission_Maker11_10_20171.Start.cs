@@ -145,8 +145,8 @@ public partial class Mission_Maker11_10_20171 : Script
         NewOpener(EditModeMenu, HackMunu, "Hack");
         NewOpener(EditModeMenu, SafeCrackingMunu, "Safe Cracking");
         NewOpener(EditModeMenu, RandomSpawnMunu, "Random Spawn");
-        EditObjectivesButton = NewOpener(EditModeMenu, EditObjectivesMissionsMenu, "Edit Objectives");
-        DeleteObjectivesButton = NewOpener(EditModeMenu, DeleteObjectivesMissionsMenu, "Delete Objectives");
+        NewOpener(EditModeMenu, EditObjectivesMissionsMenu, "Edit Objectives");
+        NewOpener(EditModeMenu, DeleteObjectivesMissionsMenu, "Delete Objectives");
         // New objectives go after the selected one while AddAfter is checked; the objective list
         // is usable only then, as the delete code leaves both off together.
         AddAfter = NewCheck(EditModeMenu, "Add After Selected Objective", false);
@@ -597,6 +597,8 @@ public partial class Mission_Maker11_10_20171 : Script
         {
             Edit_Mode = true;
             Game.Player.Character.IsInvincible = true;
+            // A mission loaded since the editor menu was last shown brings its own title.
+            TitleButton.Text = "Title: " + TITLE;
         }
         if (selectedItem == PlayMissionButton)
         {
@@ -605,8 +607,8 @@ public partial class Mission_Maker11_10_20171 : Script
     }
 
     /// <summary>
-    /// Editor menu: title, author and description are asked for; save, load and exit; the edit
-    /// and delete menus get one row per objective before they open.
+    /// Editor menu: title, author and description are asked for; save, load (the saved missions
+    /// are listed before the load menu opens) and exit.
     /// </summary>
     public void OnItemSelectEditMode(UIMenu sender, UIMenuItem selectedItem, int index)
     {
@@ -637,17 +639,10 @@ public partial class Mission_Maker11_10_20171 : Script
         {
             FillMissionsMenu(LoadMissionsMenu);
         }
-        if (selectedItem == EditObjectivesButton)
-        {
-            FillObjectivesMenu(EditObjectivesMissionsMenu);
-        }
-        if (selectedItem == DeleteObjectivesButton)
-        {
-            FillObjectivesMenu(DeleteObjectivesMissionsMenu);
-        }
         if (selectedItem == ExitEditMode)
         {
-            // Every objective's checkpoint and entities go with it, the start ped included.
+            // Every objective's checkpoint and entities go with it, the start ped included, and
+            // so does the placement ring.
             foreach (Objective objective in objectives)
             {
                 if (objective.mission_Checkpoint != null)
@@ -657,6 +652,11 @@ public partial class Mission_Maker11_10_20171 : Script
                 objective.DeleteObjective();
             }
             objectives.Clear();
+            if (PlacementRing != null)
+            {
+                PlacementRing.Delete();
+                PlacementRing = null;
+            }
             SelectedObjective = 0;
             Game.Player.Character.IsInvincible = false;
             Edit_Mode = false;
@@ -755,19 +755,6 @@ public partial class Mission_Maker11_10_20171 : Script
             {
                 menu.AddItem(new UIMenuItem(folder));
             }
-        }
-    }
-
-    /// <summary>
-    /// Fills menu with one row per objective, "index Type", row v for objectives[v], as the edit
-    /// and delete code expect.
-    /// </summary>
-    void FillObjectivesMenu(UIMenu menu)
-    {
-        menu.Clear();
-        for (int v = 0; v < objectives.Count; v++)
-        {
-            menu.AddItem(new UIMenuItem(v + " " + objectives[v].Type));
         }
     }
 }
