@@ -113,10 +113,10 @@ public class Objective
     public bool Prop_Damage;
     public bool Prop_Kill;
     public bool Prop_ShowBlip;
-    public string Random_Actors_Actor_Model_Name = "";
+    public string Random_Actors_Actor_Model_Name = "g_m_y_strpunk_02";
     public bool Random_Actors_Fill_With_Occupants;
-    public int Random_Actors_Max_Count;
-    public int Random_Actors_Max_ReSpawn;
+    public int Random_Actors_Max_Count = 3;
+    public int Random_Actors_Max_ReSpawn = 3;
     public bool Random_Actors_Passenger;
     public bool Random_Actors_Spawn_Actors_In_Vehicle_Heli;
     public bool Random_Actors_Spawn_Actors_In_Vehicle_Land;
@@ -124,7 +124,7 @@ public class Objective
     public bool Random_Actors_Spawn_Actors_In_Vehicle_Water;
     public bool Random_Actors_Spawn_Actors_Only;
     public bool Random_Actors_Spawn_End;
-    public string Random_Actors_Vehicle_Model_Name = "";
+    public string Random_Actors_Vehicle_Model_Name = "blista";
     public VehicleColor Random_Actors_Vehicle_Primary_Color = VehicleColor.PureWhite;
     public VehicleColor Random_Actors_Vehicle_Secondary_Color = VehicleColor.PureWhite;
     public WeaponHash Random_Actors_Weapon_Model_Name = WeaponHash.Pistol;
