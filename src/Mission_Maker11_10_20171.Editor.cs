@@ -334,14 +334,7 @@ public partial class Mission_Maker11_10_20171 : Script
             start.missionPlayer.Delete();
 
             start.missionPlayer = World.CreatePed(LoadModel(modelName), position, heading);
-            start.missionPlayer.CanBeTargetted = false;
-            start.missionPlayer.BlockPermanentEvents = true;
-            start.missionPlayer.IsCollisionProof = true;
-            start.missionPlayer.IsPersistent = true;
-            start.missionPlayer.AddBlip();
-            start.missionPlayer.CurrentBlip.Color = BlipColor.White;
-            start.missionPlayer.CurrentBlip.Sprite = (BlipSprite)304;
-            start.missionPlayer.CurrentBlip.Name = "Player";
+            SetUpStartPed(start.missionPlayer);
             foreach (WeaponHash weapon in start.Weapon_Collection)
             {
                 start.missionPlayer.Weapons.Give(weapon, 999999, true, true);
@@ -453,15 +446,7 @@ public partial class Mission_Maker11_10_20171 : Script
         {
             if (LoadMissionsMenu.MenuItems[i].Selected)
             {
-                foreach (Objective objective in objectives)
-                {
-                    if (objective.mission_Checkpoint != null)
-                    {
-                        objective.mission_Checkpoint.deleteCheckpoint();
-                    }
-                    objective.DeleteObjective();
-                }
-                objectives.Clear();
+                DeleteMissionEntities();
                 // Emptying the menus here makes the rebuild below relabel them even when the
                 // loaded mission has as many objectives as the old one.
                 RefreshObjectiveMenus();

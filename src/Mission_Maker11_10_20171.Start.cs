@@ -643,15 +643,7 @@ public partial class Mission_Maker11_10_20171 : Script
         {
             // Every objective's checkpoint and entities go with it, the start ped included, and
             // so does the placement ring.
-            foreach (Objective objective in objectives)
-            {
-                if (objective.mission_Checkpoint != null)
-                {
-                    objective.mission_Checkpoint.deleteCheckpoint();
-                }
-                objective.DeleteObjective();
-            }
-            objectives.Clear();
+            DeleteMissionEntities();
             if (PlacementRing != null)
             {
                 PlacementRing.Delete();
@@ -697,18 +689,8 @@ public partial class Mission_Maker11_10_20171 : Script
             return;
         }
 
-        string model = PlayerSelectButton.ItemsItems[PlayerSelectButton.CategoryIndex][PlayerSelectButton.ItemsItemsIndex[PlayerSelectButton.CategoryIndex]].ToString();
-        // The start ped is an editor placeholder: not targetable, ignoring world events,
-        // collision proof and persistent, with a white "Player" blip.
-        var missionPlayer = new MissionPlayer(model, Spawn_loc, Spawn_Rotaion);
-        missionPlayer.missionPlayer.CanBeTargetted = false;
-        missionPlayer.missionPlayer.BlockPermanentEvents = true;
-        missionPlayer.missionPlayer.IsCollisionProof = true;
-        missionPlayer.missionPlayer.IsPersistent = true;
-        missionPlayer.missionPlayer.AddBlip();
-        missionPlayer.missionPlayer.CurrentBlip.Color = BlipColor.White;
-        missionPlayer.missionPlayer.CurrentBlip.Sprite = (BlipSprite)304;
-        missionPlayer.missionPlayer.CurrentBlip.Name = "Player";
+        var missionPlayer = new MissionPlayer(PickerModelName(PlayerSelectButton), Spawn_loc, Spawn_Rotaion);
+        SetUpStartPed(missionPlayer.missionPlayer);
         SetPlayerStartSettings(missionPlayer);
         switch (missionPlayer.Variation)
         {
@@ -722,6 +704,22 @@ public partial class Mission_Maker11_10_20171 : Script
         objectives.Add(new Objective(missionPlayer));
         SelectedObjective = 0;
         UI.Notify("Start Point Placed");
+    }
+
+    /// <summary>
+    /// The start ped is an editor placeholder: not targetable, ignoring world events, collision
+    /// proof and persistent, with a white "Player" blip.
+    /// </summary>
+    void SetUpStartPed(Ped ped)
+    {
+        ped.CanBeTargetted = false;
+        ped.BlockPermanentEvents = true;
+        ped.IsCollisionProof = true;
+        ped.IsPersistent = true;
+        ped.AddBlip();
+        ped.CurrentBlip.Color = BlipColor.White;
+        ped.CurrentBlip.Sprite = (BlipSprite)304;
+        ped.CurrentBlip.Name = "Player";
     }
 
     /// <summary>
