@@ -235,4 +235,27 @@ public class EditorTests
             Assert.Contains(World.GetAllPeds(), p => p.Model.Hash == new Model(model).Hash && p.Position == run.Get<Vector3>("Spawn_loc"));
         }
     }
+
+    [Fact]
+    public void AnObjectiveWithoutItsActorIsFlaggedUntilOneIsLinked()
+    {
+        using (var run = new ScriptRun())
+        {
+            run.StartPointPlaced();
+            Frame.QueueInput("follow him");
+            run.Choose("FollowActorMunu", "AddFollowActor");
+            run.Get<MenuPool>("_menuPool").CloseAllMenus();
+            run.Tick();
+            Assert.True(run.Shows("Objective 1 Follow_Actor: Add A Actor First"));
+
+            UIMenuListItem objective = run.Get<UIMenuListItem>("AddActorToObjective");
+            objective.Index = 0;
+            run.Choose("ActorsMunu", objective);
+            run.Objectives[0].mission_Actors[0].NeddedForObjectiveFollowActor.Add(1);
+            run.Get<MenuPool>("_menuPool").CloseAllMenus();
+            run.Tick();
+            Assert.Empty(Frame.Lines.Where(line => line.StartsWith("~r~")));
+            Assert.False(run.Shows("Add A Actor First"));
+        }
+    }
 }
