@@ -254,7 +254,7 @@ public class EditorTests
             run.Objectives[0].mission_Actors[0].NeddedForObjectiveFollowActor.Add(1);
             run.Get<MenuPool>("_menuPool").CloseAllMenus();
             run.Tick();
-            Assert.Empty(Frame.Lines.Where(line => line.StartsWith("~r~")));
+            Assert.DoesNotContain(Frame.Lines, line => line.StartsWith("~r~"));
             Assert.False(run.Shows("Add A Actor First"));
         }
     }
