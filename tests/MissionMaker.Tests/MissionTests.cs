@@ -27,7 +27,14 @@ public class MissionTests
         objective.Index = 1;
         run.Choose("ActorsMunu", objective);
         run.Objectives[1].mission_Actors[0].NeededForObjectiveGoToActor.Add(2);
+        SaveAndExit(run);
+    }
 
+    /// <summary>
+    /// The title "Round Trip", Save Mission and Exit Edit Mode in the editor menu.
+    /// </summary>
+    static void SaveAndExit(ScriptRun run)
+    {
         Frame.QueueInput("Round Trip");
         run.Choose("EditModeMenu", "TitleButton");
         run.Choose("EditModeMenu", "SaveMissionButton");
@@ -148,10 +155,7 @@ public class MissionTests
             spawns.Random_Actors_Max_Count = 2;
             spawns.Random_Actors_Max_ReSpawn = 1;
             run.AddCheckpoint(new Vector3(0, 100, 0), "go");
-            Frame.QueueInput("Round Trip");
-            run.Choose("EditModeMenu", "TitleButton");
-            run.Choose("EditModeMenu", "SaveMissionButton");
-            run.Choose("EditModeMenu", "ExitEditMode");
+            SaveAndExit(run);
 
             Play(run);
             int model = new Model("g_m_y_strpunk_02").Hash;
@@ -173,6 +177,70 @@ public class MissionTests
             run.Tick(5);
             Assert.True(run.Shows("Mission Passed"));
             Assert.Empty(Mission_Maker11_10_20171.RandomSpawnHandler.MissionRandomSpawn);
+        }
+    }
+
+    /// <summary>
+    /// Saved, out of edit mode, then loaded back into the editor.
+    /// </summary>
+    static void SaveAndLoad(ScriptRun run)
+    {
+        SaveAndExit(run);
+        run.EnterEditMode();
+        run.Choose("EditModeMenu", "LoadMissions");
+        run.Choose("LoadMissionsMenu", run.Get<UIMenu>("LoadMissionsMenu").MenuItems[0]);
+    }
+
+    [Fact]
+    public void WeatherHeadshotsAndPropLinksComeBackFromTheSavedFile()
+    {
+        using (var run = new ScriptRun())
+        {
+            run.StartPointPlaced();
+            Frame.QueueInput("settings");
+            run.Choose("MissionSettingsObjectiveMunu", "AddMissionSettingsObjective");
+            run.Objectives[1].MissionSettings_Weather = "Raining";
+            run.Objectives[1].MissionSettings_TimesOfDay = "12";
+            run.Choose("ActorsMunu", "AddActorToObjective");
+            run.Objectives[0].mission_Actors[0].DieFromHeadShot = false;
+            var prop = new MissionProp("prop_drug_package", new Vector3(1, 2, 3), Vector3.Zero, false, false, true);
+            prop.NeededForObjectiveNumber.AddRange(new[] { 1, 2 });
+            prop.NeededForObjectiveType.AddRange(new[] { "Prop_Objective", "Checkpoint" });
+            run.Objectives[1].mission_Props.Add(prop);
+
+            SaveAndLoad(run);
+            Assert.Equal("Raining", run.Objectives[1].MissionSettings_Weather);
+            Assert.Equal("12", run.Objectives[1].MissionSettings_TimesOfDay);
+            Assert.False(run.Objectives[0].mission_Actors[0].DieFromHeadShot);
+            MissionProp loaded = run.Objectives[1].mission_Props.Single();
+            Assert.Equal(new[] { 1, 2 }, loaded.NeededForObjectiveNumber);
+            Assert.Equal(new[] { "Prop_Objective", "Checkpoint" }, loaded.NeededForObjectiveType);
+        }
+    }
+
+    [Fact]
+    public void KillActorsMarksItsTargetsAndPassesWhenTheyAreDead()
+    {
+        using (var run = new ScriptRun())
+        {
+            run.StartPointPlaced();
+            run.Choose("ActorsMunu", "AddActorToObjective");
+            Assert.Equal("Enemy1", run.Objectives[0].mission_Actors[0].Relationship_Group);
+            run.Objectives[0].mission_Actors[0].AddBlip = false;
+            run.Objectives.Add(new Objective("Kill_Actors") { KillAll1 = true, Kill_Actors_Add_Blips = true });
+            SaveAndExit(run);
+
+            Play(run);
+            run.Tick(5);
+            Assert.Equal(1, (int)run.Get<float>("mission_flow"));
+            Ped target = run.Objectives[0].mission_Actors[0].actor;
+            Assert.True(target.CurrentBlip.Exists());
+            Assert.Equal(BlipColor.Red, target.CurrentBlip.Color);
+            Assert.False(run.Shows("Mission Passed"));
+
+            target.Health = 0;
+            run.Tick(3);
+            Assert.True(run.Shows("Mission Passed"));
         }
     }
 }
