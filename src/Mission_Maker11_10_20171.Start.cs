@@ -560,6 +560,8 @@ public partial class Mission_Maker11_10_20171 : Script
         MissionSettingsObjectiveMunu.OnItemSelect += OnItemSelectAddMissionSettingsObjective;
         SetPlayerActorObjectiveMunu.OnItemSelect += OnItemSelectAddSetPlayerActorObjective;
         RandomSpawnMunu.OnItemSelect += OnItemSelectAddRandomSpawn;
+        RandomSpawnPropertiesMunu.OnListChange += OnListChangeRandomSpawnProperties;
+        RandomSpawnPropertiesMunu.OnCheckboxChange += OnCheckboxChangeRandomSpawnProperties;
         Tick += OnTick;
         KeyDown += OnKeyDown;
     }
@@ -737,6 +739,41 @@ public partial class Mission_Maker11_10_20171 : Script
         player.NoGangs = NoGangs.Checked;
         player.FadeInOnMissionStart = FadeInOnMissionStart.Checked;
         player.PoliceIgnorePlayer = PoliceIgnorePlayer.Checked;
+    }
+
+    /// <summary>
+    /// Random spawn properties: a changed list or checkbox is stored in the edited objective.
+    /// </summary>
+    public void OnListChangeRandomSpawnProperties(UIMenu sender, UIMenuListItem listItem, int newIndex)
+    {
+        StoreRandomSpawnProperties();
+    }
+
+    public void OnCheckboxChangeRandomSpawnProperties(UIMenu sender, UIMenuCheckboxItem checkbox, bool Checked)
+    {
+        StoreRandomSpawnProperties();
+    }
+
+    /// <summary>
+    /// Copies what the random spawn properties menu shows into objectives[RandomSpawnProperttIndex],
+    /// the reverse of what the add and edit code show when the menu opens.
+    /// </summary>
+    void StoreRandomSpawnProperties()
+    {
+        Objective objective = objectives[RandomSpawnProperttIndex];
+        objective.Random_Actors_Max_Count = (int)RandomSpawnHowManyList.IndexToItem(RandomSpawnHowManyList.Index);
+        objective.Random_Actors_Max_ReSpawn = (int)RandomSpawnTimesList.IndexToItem(RandomSpawnTimesList.Index);
+        objective.Random_Actors_Weapon_Model_Name = (WeaponHash)RandomSpawnWeaponList.IndexToItem(RandomSpawnWeaponList.Index);
+        objective.Random_Actors_Vehicle_Primary_Color = (VehicleColor)RandomSpawnVehiclePrimaryColorList.IndexToItem(RandomSpawnVehiclePrimaryColorList.Index);
+        objective.Random_Actors_Vehicle_Secondary_Color = (VehicleColor)RandomSpawnVehicleSecondaryColorList.IndexToItem(RandomSpawnVehicleSecondaryColorList.Index);
+        objective.Random_Actors_Spawn_End = RandomSpawnActorEnd.Checked;
+        objective.Random_Actors_Spawn_Actors_Only = RandomSpawnActorOnly.Checked;
+        objective.Random_Actors_Spawn_Actors_In_Vehicle_Land = RandomSpawnActorLand.Checked;
+        objective.Random_Actors_Spawn_Actors_In_Vehicle_Water = RandomSpawnActorWater.Checked;
+        objective.Random_Actors_Spawn_Actors_In_Vehicle_Heli = RandomSpawnActorHeli.Checked;
+        objective.Random_Actors_Spawn_Actors_In_Vehicle_Plane = RandomSpawnActorPlane.Checked;
+        objective.Random_Actors_Passenger = RandomSpawnAddPassenger.Checked;
+        objective.Random_Actors_Fill_With_Occupants = RandomSpawnAddOccupants.Checked;
     }
 
     /// <summary>

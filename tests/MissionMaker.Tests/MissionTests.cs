@@ -150,10 +150,15 @@ public class MissionTests
         {
             run.StartPointPlaced();
             run.Choose("RandomSpawnMunu", "AddRandomSpawn");
+            run.Tick();
+            run.Choose("RandomSpawnPropertiesMunu", "RandomSpawnActorOnly");
+            run.Choose("RandomSpawnPropertiesMunu", "RandomSpawnHowManyList", Control.FrontendLeft);
+            run.Choose("RandomSpawnPropertiesMunu", "RandomSpawnTimesList", Control.FrontendLeft);
+            run.Choose("RandomSpawnPropertiesMunu", "RandomSpawnTimesList", Control.FrontendLeft);
             Objective spawns = run.Objectives[1];
-            spawns.Random_Actors_Spawn_Actors_Only = true;
-            spawns.Random_Actors_Max_Count = 2;
-            spawns.Random_Actors_Max_ReSpawn = 1;
+            Assert.True(spawns.Random_Actors_Spawn_Actors_Only);
+            Assert.Equal(2, spawns.Random_Actors_Max_Count);
+            Assert.Equal(1, spawns.Random_Actors_Max_ReSpawn);
             run.AddCheckpoint(new Vector3(0, 100, 0), "go");
             SaveAndExit(run);
 

@@ -63,22 +63,26 @@ public sealed class ScriptRun : IDisposable
     }
 
     /// <summary>
-    /// The user is in the given menu (only that one open) and selects the item with Select.
+    /// The user is in the given menu (only that one open, unless it is already), moves to the
+    /// item and presses the control: Select unless another is given.
     /// </summary>
-    public void Choose(string menu, UIMenuItem item)
+    public void Choose(string menu, UIMenuItem item, Control press = Control.FrontendAccept)
     {
         UIMenu open = Get<UIMenu>(menu);
-        Get<MenuPool>("_menuPool").CloseAllMenus();
-        open.Visible = true;
-        Tick();
+        if (!open.Visible)
+        {
+            Get<MenuPool>("_menuPool").CloseAllMenus();
+            open.Visible = true;
+            Tick();
+        }
         open.CurrentSelection = open.MenuItems.IndexOf(item);
-        Frame.Press(Control.FrontendAccept);
+        Frame.Press(press);
         Tick();
     }
 
-    public void Choose(string menu, string item)
+    public void Choose(string menu, string item, Control press = Control.FrontendAccept)
     {
-        Choose(menu, Get<UIMenuItem>(item));
+        Choose(menu, Get<UIMenuItem>(item), press);
     }
 
     public void Press(Control control)
