@@ -184,6 +184,9 @@ public class EditorTests
 
             Assert.Equal(new[] { "Player_Start", "Checkpoint" }, run.Objectives.Select(o => o.Type));
             Assert.Equal("two", run.Objectives[1].Text);
+            Actors actor = run.Objectives[1].mission_Actors.Single();
+            Assert.Equal(new[] { 1 }, actor.NeededForObjectiveGoToActor);
+            Assert.Empty(actor.NeededForObjectiveHint);
             Assert.Equal(new[] { "0 Player_Start", "1 Checkpoint" }, delete.MenuItems.Select(i => i.Text));
         }
     }
