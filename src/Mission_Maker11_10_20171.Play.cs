@@ -38,10 +38,7 @@ public partial class Mission_Maker11_10_20171 : Script
         }
         if (Edit_Mode)
         {
-            DeleteMissionEntities();
-            SelectedObjective = 0;
-            Edit_Mode = false;
-            Game.Player.Character.IsInvincible = false;
+            LeaveEditMode();
         }
         TITLE = selectedItem.Text;
         objectives.Clear();

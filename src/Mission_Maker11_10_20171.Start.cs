@@ -643,19 +643,26 @@ public partial class Mission_Maker11_10_20171 : Script
         }
         if (selectedItem == ExitEditMode)
         {
-            // Every objective's checkpoint and entities go with it, the start ped included, and
-            // so does the placement ring.
-            DeleteMissionEntities();
-            if (PlacementRing != null)
-            {
-                PlacementRing.Delete();
-                PlacementRing = null;
-            }
-            SelectedObjective = 0;
-            Game.Player.Character.IsInvincible = false;
-            Edit_Mode = false;
+            LeaveEditMode();
             _menuPool.CloseAllMenus();
         }
+    }
+
+    /// <summary>
+    /// Leaves edit mode: every objective's checkpoint and entities go, the start ped included,
+    /// and so does the placement ring; the player is no longer invincible.
+    /// </summary>
+    void LeaveEditMode()
+    {
+        DeleteMissionEntities();
+        if (PlacementRing != null)
+        {
+            PlacementRing.Delete();
+            PlacementRing = null;
+        }
+        SelectedObjective = 0;
+        Game.Player.Character.IsInvincible = false;
+        Edit_Mode = false;
     }
 
     /// <summary>
