@@ -123,6 +123,7 @@ public class MissionTests
             run.Tick(3);
             Assert.False(run.Get<bool>("Play_Mode"));
             Assert.Empty(run.Objectives);
+            Assert.Equal(new Vector3(500, 500, 0), run.Player.Position);
         }
     }
 
