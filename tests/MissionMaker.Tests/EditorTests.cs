@@ -211,6 +211,14 @@ public class EditorTests
             run.Tick();
             Assert.True(run.Shows("objectives count = 1"));
 
+            UIMenu atRing = run.Get<UIMenu>("CheckpointsAddEditDeleteMunu");
+            run.Get<MenuPool>("_menuPool").CloseAllMenus();
+            atRing.Visible = true;
+            atRing.CurrentSelection = atRing.MenuItems.IndexOf(run.Get<UIMenuItem>("GoToDeleteCheckpoints"));
+            run.Tick();
+            Assert.True(run.Shows("Select To Delete Checkpoint. Objective 1"));
+            Assert.Equal(System.Drawing.Color.Red, run.Get<System.Drawing.Color>("ringcolor"));
+
             run.Player.Position = new Vector3(200, 300, 10);
             run.Player.Heading = 90;
             run.Tick();
@@ -259,6 +267,26 @@ public class EditorTests
             run.Tick();
             Assert.DoesNotContain(Frame.Lines, line => line.StartsWith("~r~"));
             Assert.False(run.Shows("Add A Actor First"));
+        }
+    }
+
+    [Fact]
+    public void TheKillActorsPickupPickerStoresItsModelInTheEditedObjective()
+    {
+        using (var run = new ScriptRun())
+        {
+            run.StartPointPlaced();
+            run.Objectives.Add(new Objective("Kill_Actors") { DropPickups = true });
+            UIMenu edit = run.Get<UIMenu>("EditObjectivesMissionsMenu");
+            run.Tick();
+            run.Choose("EditObjectivesMissionsMenu", edit.MenuItems[1]);
+            Assert.True(run.Get<UIMenu>("KillActorsPropertiesMunu").Visible);
+
+            CategoryListSelector picker = run.Get<CategoryListSelector>("KillActorsPickupCategoryListButton");
+            run.Choose("KillActorsPropertiesMunu", picker.CategoryItemButton, Control.FrontendRight);
+            string model = picker.ItemsItems[picker.CategoryIndex][picker.ItemsItemsIndex[picker.CategoryIndex]].ToString();
+            Assert.Equal(model, run.Objectives[1].Droped_Pickup_Model);
+            Assert.Contains(World.GetNearbyProps(run.Get<Vector3>("Spawn_loc"), 1f), p => p.Model.Hash == new Model(model).Hash);
         }
     }
 }
