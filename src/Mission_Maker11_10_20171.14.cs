@@ -67,7 +67,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
                                 if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger != null)
                                 {
-                                    if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger == null && World.GetDistance(Game.Player.Character.Position, MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger.Position) > 200f)
+                                    if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawnDriver == null && World.GetDistance(Game.Player.Character.Position, MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger.Position) > 200f)
                                     {
                                         if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger.CurrentBlip != null)
                                         {
@@ -197,6 +197,8 @@ public partial class Mission_Maker11_10_20171 : Script
                                             {
                                                 MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                                             }
+                                            // The entry is gone, so the blocks of the other types below skip index i.
+                                            continue;
                                         }
                             }
                             /////////////////////
@@ -235,7 +237,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                 if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger != null)
                                 {
                                     float Far_Away_Distance = World.GetDistance(Game.Player.Character.Position, MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger.Position);
-                                    if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger == null && Far_Away_Distance > 200f)
+                                    if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawnDriver == null && Far_Away_Distance > 200f)
                                     {
                                         if (MissionRandomSpawn[index].RandomSpawnsList[i].RandomSpawPasenger.CurrentBlip != null)
                                         {
@@ -337,6 +339,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                             {
                                                 MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                                             }
+                                            continue;
                                         }
                             }
                             /////////////////////
@@ -479,6 +482,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                             {
                                                 MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                                             }
+                                            continue;
                                         }
                             }
                             /////////////////////
@@ -621,6 +625,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                             {
                                                 MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                                             }
+                                            continue;
                                         }
                             }
                             /////////////////////

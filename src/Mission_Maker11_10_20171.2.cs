@@ -2224,7 +2224,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                                     objectives[l].mission_Actors[ii].actor.RelationshipGroup = Companion_Relationship_group;
                                                     objectives[l].mission_Actors[ii].Relationship_Group = "Companion";
 
-                                                    int group = Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player.Character);
+                                                    int group = Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player);
                                                     Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, objectives[l].mission_Actors[ii].actor, group);
                                                     // SET_PED_NEVER_LEAVES_GROUP stops the game from
                                                     // dropping the companion from the group, for example

@@ -958,6 +958,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.MissionSettings_Weather = weather;
                 objective.MissionSettings_WantedLevel = wantedLevel;
                 objective.MissionSettings_SetWantedLevelNow = sWL;
+                objective.MissionSettings_ClearWatedLevelNow = cWL;
                 objective.MissionSettings_StartNightvision = startNightvision;
                 objective.MissionSettings_StopNightvision = stopNightvision;
                 objective.MissionSettings_StartSeethrough = startSeethrough;

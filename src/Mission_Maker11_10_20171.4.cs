@@ -950,7 +950,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             {
                                 mA.actor.AddBlip();
                                 mA.actor.CurrentBlip.Scale = 0.75f;
-                                mA.actor.CurrentBlip.Color = BlipColor.Yellow;
+                                mA.actor.CurrentBlip.Color = BlipColor.Blue;
                                 mA.actor.CurrentBlip.Name = "Friend";
 
                                 if (mA.ShowCone)
@@ -1011,7 +1011,7 @@ public partial class Mission_Maker11_10_20171 : Script
                         case "Companion":
                             mA.actor.RelationshipGroup = Companion_Relationship_group;
                             // Companions join the player's group and never leave it.
-                            int playerGroup = Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player.Character);
+                            int playerGroup = Function.Call<int>(Hash.GET_PLAYER_GROUP, Game.Player);
                             Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, mA.actor, playerGroup);
                             Function.Call(Hash.SET_PED_NEVER_LEAVES_GROUP, mA.actor, true);
                             int maxGroupSize = -1;

@@ -343,6 +343,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]MissionSettings_Weather = " + objectives[objectiveNumber].MissionSettings_Weather);
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]MissionSettings_WantedLevel = " + objectives[objectiveNumber].MissionSettings_WantedLevel);
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]MissionSettings_SetWantedLevelNow = " + objectives[objectiveNumber].MissionSettings_SetWantedLevelNow);
+                saveMission.WriteLine("Objectives[" + objectiveNumber + "]MissionSettings_ClearWatedLevelNow = " + objectives[objectiveNumber].MissionSettings_ClearWatedLevelNow);
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]MissionSettings_StartNightvision = " + objectives[objectiveNumber].MissionSettings_StartNightvision);
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]MissionSettings_StopNightvision = " + objectives[objectiveNumber].MissionSettings_StopNightvision);
                 saveMission.WriteLine("Objectives[" + objectiveNumber + "]MissionSettings_StartSeethrough = " + objectives[objectiveNumber].MissionSettings_StartSeethrough);

@@ -152,9 +152,7 @@ public partial class Mission_Maker11_10_20171
                         dialogOne = dialogOne.Replace("^", "~");
                         obj.Text = dialogOne;
                         Blip Obj = World.CreateBlip(Spawn_loc);
-                        // Inserted steps get an arrow-down blip, while appended ones get a camera
-                        // blip.
-                        Obj.Sprite = BlipSprite.ArrowDown;
+                        Obj.Sprite = BlipSprite.Camera;
                         Obj.Color = BlipColor.White;
                         Obj.Name = "Cutscenes_Objective";
                         obj.ObjectiveBlip = Obj;

@@ -98,6 +98,7 @@ public class Objective
     public bool KillAll2;
     public float Leave_Area_Distance;
     public bool Leave_Area_Use_Objective_Position;
+    public bool MissionSettings_ClearWatedLevelNow;
     public string MissionSettings_Music = "";
     public string MissionSettings_SetWantedLevelNow = "";
     public bool MissionSettings_StartMusic;

@@ -158,9 +158,13 @@ namespace GTA
 
         public bool CanSwitchWeapons { get; set; }
 
-        /// <summary>Leaves the ped's group (groups are not kept by the stand-in).</summary>
+        /// <summary>The group the ped is a member of (SET_PED_AS_GROUP_MEMBER), 0 when none.</summary>
+        internal int Group;
+
+        /// <summary>Leaves the ped's group.</summary>
         public void LeaveGroup()
         {
+            Group = 0;
         }
 
         /// <summary>Seats the ped in the vehicle (Any: the first free seat, driver first).</summary>

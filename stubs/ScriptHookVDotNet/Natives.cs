@@ -348,6 +348,12 @@ namespace GTA.Native
                 case Hash.GET_PLAYER_PED:
                 case Hash.PLAYER_PED_ID:
                     return Game.Player.Character;
+                case Hash.GET_PLAYER_GROUP:
+                    // The one player's group; any other argument names no player.
+                    return a[0].Value is Player ? 1 : 0;
+                case Hash.SET_PED_AS_GROUP_MEMBER:
+                    PedArg(a, 0).Group = Int(a, 1);
+                    return null;
                 case Hash.GET_VEHICLE_PED_IS_IN:
                     return PedArg(a, 0).CurrentVehicle;
                 case Hash.GET_VEHICLE_MAX_NUMBER_OF_PASSENGERS:

@@ -167,6 +167,14 @@ public class EditorTests
             Assert.True(run.Get<UIMenu>("CheckpointPropertiesMunu").Visible);
             Assert.Equal(1, run.Get<int>("CheckpointProperttIndex"));
             Assert.Equal(2, trigger.Index);
+
+            var vehicle = new Vec("adder", run.Get<Vector3>("Spawn_loc"), 0f);
+            vehicle.NeededForObjectives.Add(new VehicleNeededForObjective(1, 0));
+            run.Objectives[0].mission_Vehicles.Add(vehicle);
+            UIMenu properties = run.Get<UIMenu>("CheckpointPropertiesMunu");
+            properties.CurrentSelection = properties.MenuItems.IndexOf(run.Get<UIMenuItem>("CheckpointPropertiesRemove"));
+            run.Tick();
+            Assert.True(run.Shows("Spawns on 0 Index 0"));
         }
     }
 

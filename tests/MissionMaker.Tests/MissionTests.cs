@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using AMLSNativeUI;
 using GTA;
 using GTA.Math;
@@ -145,6 +146,50 @@ public class MissionTests
     }
 
     [Fact]
+    public void CompanionsJoinThePlayersGroup()
+    {
+        using (var run = new ScriptRun())
+        {
+            run.StartPointPlaced();
+            run.Choose("ActorsMunu", "AddActorToObjective");
+            run.Choose("ActorsMunu", "AddActorToObjective");
+            run.Objectives[0].mission_Actors[0].Relationship_Group = "Companion";
+            run.Objectives[0].mission_Actors[1].NeededForObjectiveSetPlayerActor.Add(1);
+            Frame.QueueInput("now with you");
+            run.Choose("SetPlayerActorObjectiveMunu", "AddSetPlayerActorObjective");
+            run.Objectives[1].SetPlayerActor_Use_Actor = true;
+            run.Objectives[1].SetPlayerActor_RelationshipGroup_Change = true;
+            run.Objectives[1].SetPlayerActor_RelationshipGroup = "Companion";
+            run.AddCheckpoint(new Vector3(0, 100, 0), "go");
+            SaveAndExit(run);
+
+            Play(run);
+            run.Tick(10);
+            int group = GTA.Native.Function.Call<int>(GTA.Native.Hash.GET_PLAYER_GROUP, Game.Player);
+            FieldInfo member = typeof(Ped).GetField("Group", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.NotEqual(0, group);
+            Assert.Equal(new[] { group, group }, run.Objectives[0].mission_Actors.Select(a => (int)member.GetValue(a.actor)));
+        }
+    }
+
+    [Fact]
+    public void ASpawnGroupOnLandAndWaterDropsAReleasedEntryOnce()
+    {
+        using (var run = new ScriptRun())
+        {
+            var spawns = new RandomSpawnCollection(2) { Random_Actors_Spawn_Actors_In_Vehicle_Land = true, Random_Actors_Spawn_Actors_In_Vehicle_Water = true };
+            Ped driver = World.CreatePed(new Model("g_m_y_strpunk_02"), new Vector3(0, 20, 0), 0f);
+            driver.Health = 0;
+            spawns.RandomSpawnsList.Add(new RandomSpawn { RandomSpawnDriver = driver });
+            spawns.RandomSpawnSpawnCurrentlySpawned = 1;
+            Mission_Maker11_10_20171.RandomSpawnHandler.MissionRandomSpawn.Add(spawns);
+            run.Tick();
+            Assert.Empty(spawns.RandomSpawnsList);
+            Assert.Equal(0, spawns.RandomSpawnSpawnCurrentlySpawned);
+        }
+    }
+
+    [Fact]
     public void RandomSpawnsSpawnWithinTheirLimitsAndAreReleasedAtTheEnd()
     {
         using (var run = new ScriptRun())
@@ -203,10 +248,10 @@ public class MissionTests
         using (var run = new ScriptRun())
         {
             run.StartPointPlaced();
-            Frame.QueueInput("settings");
             run.Choose("MissionSettingsObjectiveMunu", "AddMissionSettingsObjective");
             run.Objectives[1].MissionSettings_Weather = "Raining";
             run.Objectives[1].MissionSettings_TimesOfDay = "12";
+            run.Objectives[1].MissionSettings_ClearWatedLevelNow = true;
             run.Choose("ActorsMunu", "AddActorToObjective");
             run.Objectives[0].mission_Actors[0].DieFromHeadShot = false;
             var prop = new MissionProp("prop_drug_package", new Vector3(1, 2, 3), Vector3.Zero, false, false, true);
@@ -217,10 +262,16 @@ public class MissionTests
             SaveAndLoad(run);
             Assert.Equal("Raining", run.Objectives[1].MissionSettings_Weather);
             Assert.Equal("12", run.Objectives[1].MissionSettings_TimesOfDay);
+            Assert.True(run.Objectives[1].MissionSettings_ClearWatedLevelNow);
             Assert.False(run.Objectives[0].mission_Actors[0].DieFromHeadShot);
             MissionProp loaded = run.Objectives[1].mission_Props.Single();
             Assert.Equal(new[] { 1, 2 }, loaded.NeededForObjectiveNumber);
             Assert.Equal(new[] { "Prop_Objective", "Checkpoint" }, loaded.NeededForObjectiveType);
+
+            run.Choose("EditModeMenu", "ExitEditMode");
+            Play(run);
+            run.Tick(5);
+            Assert.Equal(Weather.Raining, World.Weather);
         }
     }
 
