@@ -9,7 +9,7 @@ using GTA.Math;
 partial class Mission_Maker11_10_20171 : Script
 {
 
-    public void OnItemSelect7(UIMenu sender, UIMenuItem selectedItem, int index)
+    public void OnItemSelectAddActor(UIMenu sender, UIMenuItem selectedItem, int index)
     {
 
         

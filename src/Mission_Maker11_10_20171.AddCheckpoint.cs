@@ -14,7 +14,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
     /// values, asks for its objective text, then appends or inserts it and opens the properties
     /// menu showing its values.
     /// </summary>
-    public void OnItemSelect1(UIMenu sender, UIMenuItem selectedItem, int index)
+    public void OnItemSelectAddCheckpoint(UIMenu sender, UIMenuItem selectedItem, int index)
     {
         bool run_it = true;
         // Only the listed items in the checkpoints menu act as "add"; any other menu or item

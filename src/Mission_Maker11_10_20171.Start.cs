@@ -552,8 +552,8 @@ public partial class Mission_Maker11_10_20171 : Script
         EditModeMenu.OnCheckboxChange += OnCheckboxChangeEditMode;
         PlayerMunu.OnItemSelect += OnItemSelectPlayer;
         PlayMissionsMenu.OnItemSelect += OnItemSelectPlayMission;
-        CheckpointsMunu.OnItemSelect += OnItemSelect1;
-        ActorsMunu.OnItemSelect += OnItemSelect7;
+        CheckpointsMunu.OnItemSelect += OnItemSelectAddCheckpoint;
+        ActorsMunu.OnItemSelect += OnItemSelectAddActor;
         ActorsMunu.OnCheckboxChange += OnActorSeatIndexCheckboxChange;
         FollowActorMunu.OnItemSelect += OnItemSelectAddFollowActor;
         CutscenesObjectiveMunu.OnItemSelect += OnItemSelectAddCutscenesObjective;
