@@ -17,7 +17,7 @@ public partial class Mission_Maker11_10_20171
         {
             // Insert position read from the insert list's current item; only used when "add after"
             // is checked.
-            int a = (int)InsertObjective.IndexToItem(InsertObjective.Index);
+            int insertIndex = (int)InsertObjective.IndexToItem(InsertObjective.Index);
             bool q = true;
             // An empty objective list is treated as having no start point yet, so nothing is
             // placed and only the subtitle at the end is shown.
@@ -39,19 +39,19 @@ public partial class Mission_Maker11_10_20171
                 }
                 // Unchecked appends at the end of the list; checked inserts at the chosen
                 // position.
-                bool b = AddAfter.Checked;
-                if (b == false)
+                bool addAfter = AddAfter.Checked;
+                if (addAfter == false)
                 {
                     Objective obj = new Objective("Cutscenes_Objective");
                     String dialogOne = Game.GetUserInput(obj.Text, 250);
                     // Caret in the typed caption becomes a tilde in the stored text.
                     dialogOne = dialogOne.Replace("^", "~");
                     obj.Text = dialogOne;
-                    Blip Obj = World.CreateBlip(Spawn_loc);
-                    Obj.Sprite = BlipSprite.Camera;
-                    Obj.Color = BlipColor.White;
-                    Obj.Name = "Cutscenes_Objective";
-                    obj.ObjectiveBlip = Obj;
+                    Blip blip = World.CreateBlip(Spawn_loc);
+                    blip.Sprite = BlipSprite.Camera;
+                    blip.Color = BlipColor.White;
+                    blip.Name = "Cutscenes_Objective";
+                    obj.ObjectiveBlip = blip;
                     obj.ObjectivePosition = Spawn_loc;
                     objectives.Add(obj);
                     // The new step is last, so both the selection and the properties index point
@@ -137,35 +137,35 @@ public partial class Mission_Maker11_10_20171
                     CutscenesObjectiveFollowActor.Checked = objectives[CutscenesObjectiveProperttIndex].Cutscenes_Follow_Actor;
                     CutscenesObjectiveFollowVehicle.Checked = objectives[CutscenesObjectiveProperttIndex].Cutscenes_Follow_Vehicle;
                 }
-                else if (b == q)
+                else if (addAfter == q)
                 {
                     // Insert only when the chosen position is inside the list; if it is equal to
                     // or past Count, nothing is placed and no message is shown.
-                    if (objectives.Count > a)
+                    if (objectives.Count > insertIndex)
                     {
                         // Runs before the Insert, while the list still has its old order, so the
-                        // shift sees objectives at positions a and later before they move up by
+                        // shift sees objectives at positions insertIndex and later before they move up by
                         // one.
-                        ShiftNeededForObjectiveAllInsert(a);
+                        ShiftNeededForObjectiveAllInsert(insertIndex);
                         Objective obj = new Objective("Cutscenes_Objective");
                         String dialogOne = Game.GetUserInput(obj.Text, 250);
                         dialogOne = dialogOne.Replace("^", "~");
                         obj.Text = dialogOne;
-                        Blip Obj = World.CreateBlip(Spawn_loc);
-                        Obj.Sprite = BlipSprite.Camera;
-                        Obj.Color = BlipColor.White;
-                        Obj.Name = "Cutscenes_Objective";
-                        obj.ObjectiveBlip = Obj;
+                        Blip blip = World.CreateBlip(Spawn_loc);
+                        blip.Sprite = BlipSprite.Camera;
+                        blip.Color = BlipColor.White;
+                        blip.Name = "Cutscenes_Objective";
+                        obj.ObjectiveBlip = blip;
                         obj.ObjectivePosition = Spawn_loc;
-                        // Insert moves the old item at position a and everything after it up by
+                        // Insert moves the old item at position insertIndex and everything after it up by
                         // one; for example, inserting at 2 in a list of 5 moves old items 2 to 4
                         // to positions 3 to 5.
-                        objectives.Insert(a, obj);
+                        objectives.Insert(insertIndex, obj);
                         CutscenesObjectiveMunu.Visible = false;
                         CutscenesObjectivePropertiesMunu.Visible = true;
                         // The properties index is the insert position itself, because that is
                         // where the new step now sits.
-                        CutscenesObjectiveProperttIndex = a;
+                        CutscenesObjectiveProperttIndex = insertIndex;
                         // The insert list moves forward one entry, so a second insert goes after
                         // the new step instead of in front of it. The selected objective is then
                         // read from that advanced entry.

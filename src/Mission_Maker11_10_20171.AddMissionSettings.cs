@@ -22,7 +22,7 @@ public partial class Mission_Maker11_10_20171 : Script
         {
             // The position chosen in the insert list is read before any checks, so it reflects the
             // menu state at the moment Add was pressed.
-            int index2 = (int)InsertObjective.IndexToItem(InsertObjective.Index);
+            int insertIndex = (int)InsertObjective.IndexToItem(InsertObjective.Index);
             // An empty list means no start point exists yet, so nothing is added and the subtitle
             // below asks for one.
             if (objectives.Count > 0)
@@ -41,11 +41,11 @@ public partial class Mission_Maker11_10_20171 : Script
                     }
                 }
 
-                bool AddAbove = AddAfter.Checked;
+                bool addAfter = AddAfter.Checked;
 
                 // AddAfter unchecked appends at the end of the list; checked inserts at the
                 // position chosen in InsertObjective.
-                if (AddAbove == None)                        
+                if (addAfter == None)                        
                 {
                     Objective newObjective = new Objective("Mission_Settings_Objective");
                     Blip blip = World.CreateBlip(Spawn_loc);
@@ -126,17 +126,17 @@ public partial class Mission_Maker11_10_20171 : Script
 
 
                 }
-                else if (AddAbove == Above)
+                else if (addAfter == Above)
                 {
-                    // Inserting needs index2 to be an existing position; when it equals or exceeds
+                    // Inserting needs insertIndex to be an existing position; when it equals or exceeds
                     // Count nothing is added and no message is shown, so an append must use the
                     // unchecked path.
-                    if (objectives.Count > index2)
+                    if (objectives.Count > insertIndex)
                     {
                         // Later steps are shifted before the insert so that everything stored by
                         // index stays matched to the step it belonged to; the new step then takes
-                        // index2.
-                        ShiftNeededForObjectiveAllInsert(index2);
+                        // insertIndex.
+                        ShiftNeededForObjectiveAllInsert(insertIndex);
 
                         Objective newObjective = new Objective("Mission_Settings_Objective");
                         Blip blip = World.CreateBlip(Spawn_loc);
@@ -146,16 +146,16 @@ public partial class Mission_Maker11_10_20171 : Script
                         newObjective.ObjectiveBlip = blip;
                         newObjective.ObjectivePosition = Spawn_loc;
 
-                        // Insert places the new step at index2 and moves the former occupant and
+                        // Insert places the new step at insertIndex and moves the former occupant and
                         // everything after it one place up. For example, inserting at 2 into 5
                         // steps moves the old step 2 to 3.
-                        objectives.Insert(index2, newObjective);
+                        objectives.Insert(insertIndex, newObjective);
 
                         MissionSettingsObjectiveMunu.Visible = false;
                         MissionSettingsObjectivePropertiesMunu.Visible = true;
-                        // The properties index becomes index2 and not Count - 1, because the
+                        // The properties index becomes insertIndex and not Count - 1, because the
                         // inserted step sits in the middle of the list.
-                        MissionSettingsObjectiveProperttIndex = index2;
+                        MissionSettingsObjectiveProperttIndex = insertIndex;
 
 
 

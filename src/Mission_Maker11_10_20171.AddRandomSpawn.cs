@@ -36,10 +36,10 @@ public partial class Mission_Maker11_10_20171 : Script
                 if (AddAfter.Checked == false)
                         {
      Objective newObjective = new Objective("Random_Spawn_Objective");
-     Blip Pickup = World.CreateBlip(Spawn_loc);
-     Pickup.Color = BlipColor.Red;
-     Pickup.Name = "Random Spawn";
-     newObjective.ObjectiveBlip = Pickup;
+     Blip blip = World.CreateBlip(Spawn_loc);
+     blip.Color = BlipColor.Red;
+     blip.Name = "Random Spawn";
+     newObjective.ObjectiveBlip = blip;
      newObjective.ObjectivePosition = Spawn_loc;
      objectives.Add(newObjective);
      // Appended objective is the last one, so with 3 objectives before, it sits at index 3 and
@@ -130,10 +130,10 @@ if (WeaponList[i] == objectives[RandomSpawnProperttIndex].Random_Actors_Weapon_M
          // the list still has its old layout.
          ShiftNeededForObjectiveAllInsert(selectIndex);
          Objective newObjective = new Objective("Random_Spawn_Objective");
-                    Blip Pickup = World.CreateBlip(Spawn_loc);
-                    Pickup.Color = BlipColor.Red;
-                    Pickup.Name = "Random Spawn";
-                    newObjective.ObjectiveBlip = Pickup;
+                    Blip blip = World.CreateBlip(Spawn_loc);
+                    blip.Color = BlipColor.Red;
+                    blip.Name = "Random Spawn";
+                    newObjective.ObjectiveBlip = blip;
                     newObjective.ObjectivePosition = Spawn_loc;
                         // Only the insert path sets Hack_Prop_Position; the append path leaves it
                         // at its default.

@@ -731,44 +731,44 @@ public partial class Mission_Maker11_10_20171 : Script
                             // loaded, but only if the model is in the game's image and valid.
                             // Script.Wait yields, so the player can move before the vehicle is
                             // created.
-                            Model car_model1 = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
-                            car_model1.Request(250);
-                            if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                            Model vehicleModel = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
+                            vehicleModel.Request(250);
+                            if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                             {
-                                while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                             }
                             // A missing or invalid name falls back to "rhapsody". The same
                             // fallback is used for every vehicle type.
-                            if (car_model1.IsInCdImage == false || car_model1.IsValid == false)
+                            if (vehicleModel.IsInCdImage == false || vehicleModel.IsValid == false)
                             {
-                                car_model1 = new Model("rhapsody");
-                                car_model1.Request(250);
-                                if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                                vehicleModel = new Model("rhapsody");
+                                vehicleModel.Request(250);
+                                if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                                 {
-                                    while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                    while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                                 }
                             }
-                            Vehicle A = World.CreateVehicle(car_model1, Road_Pos, Heading);
-                            A.Speed = 10f;
+                            Vehicle vehicle = World.CreateVehicle(vehicleModel, Road_Pos, Heading);
+                            vehicle.Speed = 10f;
                             // Persistent so the game does not remove the vehicle on its own. The
                             // cleanup pass gives that back with MarkAsNoLongerNeeded.
-                            A.IsPersistent = true;
+                            vehicle.IsPersistent = true;
                             // Asks the game to keep loading collision around the vehicle,
                             // including when it is away from the player.
-                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, A, true);
-                            A.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
-                            A.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
-                            A.PearlescentColor = GTA.VehicleColor.MetallicBlack;
-                            A.DirtLevel = 0f;
+                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, vehicle, true);
+                            vehicle.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
+                            vehicle.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
+                            vehicle.PearlescentColor = GTA.VehicleColor.MetallicBlack;
+                            vehicle.DirtLevel = 0f;
                             // The mod kit must be set before SetMod has an effect on this vehicle.
-                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, A.Handle, 0);
-                            A.SetMod(VehicleMod.Frame, 0, true);
-                            A.SetMod(VehicleMod.Roof, 0, true);
+                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, vehicle.Handle, 0);
+                            vehicle.SetMod(VehicleMod.Frame, 0, true);
+                            vehicle.SetMod(VehicleMod.Roof, 0, true);
                             // This replaces the 10 set right after creation, so the vehicle starts
                             // at 15.
-                            A.Speed = 15f;
+                            vehicle.Speed = 15f;
 
-                            Function.Call((Hash)0x30785D90C956BF35, A, true);
+                            Function.Call((Hash)0x30785D90C956BF35, vehicle, true);
 
                             // Peds are created at the nearest sidewalk point rather than on the
                             // vehicle's node, and reach their seats through TASK_ENTER_VEHICLE.
@@ -793,95 +793,95 @@ public partial class Mission_Maker11_10_20171 : Script
                             }
                             // This ped is tracked as RandomSpawnDriver. Its blip is what lets the
                             // cleanup release it later.
-                            Ped B = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, B, 1, true);
-                            B.RelationshipGroup = Enemy_Relationship_Group;
-                            B.AddBlip();
-                            B.CurrentBlip.Scale = 0.75f;
-                            B.IsPersistent = true;
+                            Ped driver = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, driver, 1, true);
+                            driver.RelationshipGroup = Enemy_Relationship_Group;
+                            driver.AddBlip();
+                            driver.CurrentBlip.Scale = 0.75f;
+                            driver.IsPersistent = true;
                             // Gives 9999 rounds, with the weapon equipped and in hand at once.
-                            B.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                            driver.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
                             // OPEN_SEQUENCE_TASK writes the sequence id through this pointer.
                             // Tasks added with ped 0 go into the open sequence, in this order:
                             // enter the driver seat (-1), then fight and chase the player. The
                             // sequence runs once, not on repeat.
                             int taskSequence = 0;
                             Function.Call(Hash.OPEN_SEQUENCE_TASK, &taskSequence);
-                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, A, -1, -1, 0.25f, 16, 0);
+                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, vehicle, -1, -1, 0.25f, 16, 0);
                             Function.Call(Hash.TASK_COMBAT_PED, 0, Game.Player.Character.Handle, 0, 16);
                             Function.Call(Hash.TASK_VEHICLE_CHASE, 0, Game.Player.Character.Handle);
                             Function.Call((Hash)0x85F462BADC7DA47F, 0, Game.Player.Character);
                             Function.Call(Hash.SET_SEQUENCE_TO_REPEAT, taskSequence, false);
                             Function.Call(Hash.CLOSE_SEQUENCE_TASK, taskSequence);
-                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, B, taskSequence);
+                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, driver, taskSequence);
                             // Clearing the id after TASK_PERFORM_SEQUENCE frees the sequence slot.
                             // The ped keeps running the sequence it was already given.
                             Function.Call(Hash.CLEAR_SEQUENCE_TASK, &taskSequence);
-                            Function.Call((Hash)0xCC665AAC360D31E7, B, 1, true);
-                            Function.Call((Hash)0xCC665AAC360D31E7, B, 2, true);
-                            Function.Call((Hash)0xCC665AAC360D31E7, B, 4, true);
-                            Function.Call((Hash)0xCC665AAC360D31E7, B, 8, true);
-                            Function.Call((Hash)0xCC665AAC360D31E7, B, 16, true);
-                            Function.Call((Hash)0xCC665AAC360D31E7, B, 32, true);
+                            Function.Call((Hash)0xCC665AAC360D31E7, driver, 1, true);
+                            Function.Call((Hash)0xCC665AAC360D31E7, driver, 2, true);
+                            Function.Call((Hash)0xCC665AAC360D31E7, driver, 4, true);
+                            Function.Call((Hash)0xCC665AAC360D31E7, driver, 8, true);
+                            Function.Call((Hash)0xCC665AAC360D31E7, driver, 16, true);
+                            Function.Call((Hash)0xCC665AAC360D31E7, driver, 32, true);
 
-                            Function.Call((Hash)0x639B642FACBE4EDD, B, 20f);
+                            Function.Call((Hash)0x639B642FACBE4EDD, driver, 20f);
 
                             // One RandomSpawn entry holds the vehicle and every ped created with
                             // it. The cleanup pass keeps the entry until all its ped slots are
                             // empty.
-                            RandomSpawn STerM_Event = new RandomSpawn();
-                            STerM_Event.RandomSpawnDriver = B;
-                            STerM_Event.RandomSpawnVehicle = A;
+                            RandomSpawn spawn = new RandomSpawn();
+                            spawn.RandomSpawnDriver = driver;
+                            spawn.RandomSpawnVehicle = vehicle;
                             // The passenger takes seat 0, the front passenger seat, through its
                             // own enter task rather than a sequence.
                             if (MissionRandomSpawn[index].Random_Actors_Passenger == true)
                             {
-                                Ped C = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                C.RelationshipGroup = Enemy_Relationship_Group;
-                                C.AddBlip();
-                                C.CurrentBlip.Scale = 0.75f;
-                                C.IsPersistent = true;
-                                C.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                Function.Call(Hash.TASK_ENTER_VEHICLE, C, A, -1, 0, 0.25f, 16, 0);
-                                Function.Call((Hash)0x85F462BADC7DA47F, C, Game.Player.Character);
-                                C.AlwaysKeepTask = true;
-                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, C, 1, true);
-                                Function.Call(Hash.SET_PED_COMBAT_RANGE, C, 500);
-                                STerM_Event.RandomSpawPasenger = C;
+                                Ped passenger = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                passenger.RelationshipGroup = Enemy_Relationship_Group;
+                                passenger.AddBlip();
+                                passenger.CurrentBlip.Scale = 0.75f;
+                                passenger.IsPersistent = true;
+                                passenger.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                Function.Call(Hash.TASK_ENTER_VEHICLE, passenger, vehicle, -1, 0, 0.25f, 16, 0);
+                                Function.Call((Hash)0x85F462BADC7DA47F, passenger, Game.Player.Character);
+                                passenger.AlwaysKeepTask = true;
+                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, passenger, 1, true);
+                                Function.Call(Hash.SET_PED_COMBAT_RANGE, passenger, 500);
+                                spawn.RandomSpawPasenger = passenger;
                             }
                             // Occupants fill seats 1 up to PassengerSeats - 1, leaving seat 0 for
                             // the passenger. Example: PassengerSeats 3 gives occupants in seats 1
                             // and 2, and PassengerSeats 1 gives none. Without the passenger
                             // option, seat 0 stays empty.
-                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && A.PassengerSeats > 0)
+                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && vehicle.PassengerSeats > 0)
                             {
-                                for (int i = 1; i < A.PassengerSeats; i++)
+                                for (int i = 1; i < vehicle.PassengerSeats; i++)
                                 {
-                                    Ped D = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                    D.IsPersistent = true;
-                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, D, 1, true);
-                                    D.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                    D.AddBlip();
-                                    D.CurrentBlip.Scale = 0.75f;
-                                    Function.Call(Hash.TASK_ENTER_VEHICLE, D, A, -1, i, 0.25f, 16, 0);
-                                    Function.Call((Hash)0x85F462BADC7DA47F, D, Game.Player.Character);
-                                    D.AlwaysKeepTask = true;
-                                    D.RelationshipGroup = Enemy_Relationship_Group;
-                                    STerM_Event.RandomSpawOccupants.Add(D);
+                                    Ped occupant = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                    occupant.IsPersistent = true;
+                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, occupant, 1, true);
+                                    occupant.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                    occupant.AddBlip();
+                                    occupant.CurrentBlip.Scale = 0.75f;
+                                    Function.Call(Hash.TASK_ENTER_VEHICLE, occupant, vehicle, -1, i, 0.25f, 16, 0);
+                                    Function.Call((Hash)0x85F462BADC7DA47F, occupant, Game.Player.Character);
+                                    occupant.AlwaysKeepTask = true;
+                                    occupant.RelationshipGroup = Enemy_Relationship_Group;
+                                    spawn.RandomSpawOccupants.Add(occupant);
                                 }
                             }
                             
                             // The entry, the spawn time, the live counter and the remaining budget
                             // change together. The spawn gate and the cleanup both rely on the
                             // counter and the list moving in step.
-                            MissionRandomSpawn[index].RandomSpawnsList.Add(STerM_Event);
+                            MissionRandomSpawn[index].RandomSpawnsList.Add(spawn);
                             MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                             MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned = MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned + 1;
                             MissionRandomSpawn[index].RandomSpawnReSpawnTimes -= 1;
                             // Models are released only after the last CreatePed that uses them;
                             // this does not remove the entities already created.
                             Actor_Model.MarkAsNoLongerNeeded();
-                            car_model1.MarkAsNoLongerNeeded();
+                            vehicleModel.MarkAsNoLongerNeeded();
                         }
                     }
                     /////////////////////
@@ -924,32 +924,32 @@ public partial class Mission_Maker11_10_20171 : Script
                             Heading = Function.Call<float>(Hash.GET_HEADING_FROM_VECTOR_2D, Game.Player.Character.Position.X - Spawn_Pos.X, Game.Player.Character.Position.Y - Spawn_Pos.Y);
                             heading.GetResult<float>();
                                                         
-                            Model car_model1 = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
-                            car_model1.Request(250);
-                            if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                            Model vehicleModel = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
+                            vehicleModel.Request(250);
+                            if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                             {
-                                while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                             }
-                            if (car_model1.IsInCdImage == false || car_model1.IsValid == false)
+                            if (vehicleModel.IsInCdImage == false || vehicleModel.IsValid == false)
                             {
-                                car_model1 = new Model("rhapsody");
-                                car_model1.Request(250);
-                                if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                                vehicleModel = new Model("rhapsody");
+                                vehicleModel.Request(250);
+                                if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                                 {
-                                    while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                    while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                                 }
                             }
-                            Vehicle A = World.CreateVehicle(car_model1, Road_Pos, Heading);
-                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, A, true);
-                            A.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
-                            A.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
-                            A.PearlescentColor = GTA.VehicleColor.MetallicBlack;
-                            A.DirtLevel = 0f;
-                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, A.Handle, 0);
-                            A.SetMod(VehicleMod.Frame, 0, true);
-                            A.SetMod(VehicleMod.Roof, 0, true);
+                            Vehicle vehicle = World.CreateVehicle(vehicleModel, Road_Pos, Heading);
+                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, vehicle, true);
+                            vehicle.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
+                            vehicle.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
+                            vehicle.PearlescentColor = GTA.VehicleColor.MetallicBlack;
+                            vehicle.DirtLevel = 0f;
+                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, vehicle.Handle, 0);
+                            vehicle.SetMod(VehicleMod.Frame, 0, true);
+                            vehicle.SetMod(VehicleMod.Roof, 0, true);
                             // The boat starts at 10.
-                            A.Speed = 10f;
+                            vehicle.Speed = 10f;
                             Road_Pos = World.GetNextPositionOnSidewalk(Road_Pos);
                             Model Actor_Model = new Model(MissionRandomSpawn[index].Random_Actors_Actor_Model_Name);
                             Actor_Model.Request(250);
@@ -966,74 +966,74 @@ public partial class Mission_Maker11_10_20171 : Script
                                     while (!Actor_Model.IsLoaded) Script.Wait(50);
                                 }
                             }
-                            Ped B = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, B, 1, true);
-                            B.RelationshipGroup = Enemy_Relationship_Group;
-                            Function.Call(Hash.SET_PED_COMBAT_RANGE, B, 500);
-                            B.AddBlip();
-                            B.CurrentBlip.Scale = 0.75f;
-                            B.IsPersistent = true;
-                            B.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                            Ped driver = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, driver, 1, true);
+                            driver.RelationshipGroup = Enemy_Relationship_Group;
+                            Function.Call(Hash.SET_PED_COMBAT_RANGE, driver, 500);
+                            driver.AddBlip();
+                            driver.CurrentBlip.Scale = 0.75f;
+                            driver.IsPersistent = true;
+                            driver.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
                             int taskSequence = 0;
                             Function.Call(Hash.OPEN_SEQUENCE_TASK, &taskSequence);
-                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, A, -1, -1, 0.25f, 16, 0);
+                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, vehicle, -1, -1, 0.25f, 16, 0);
                             // The boat task takes the player's ped as its target. The driver first
                             // enters the driver seat through the same sequence.
-                            Function.Call(Hash.TASK_BOAT_MISSION, 0, A, 0, Game.Player.Character.Handle, 0f, 0f, 0f, 7, 70f, 786469, 10f, 1071);
+                            Function.Call(Hash.TASK_BOAT_MISSION, 0, vehicle, 0, Game.Player.Character.Handle, 0f, 0f, 0f, 7, 70f, 786469, 10f, 1071);
                             Function.Call((Hash)0x85F462BADC7DA47F, 0, Game.Player.Character);
                             Function.Call(Hash.SET_SEQUENCE_TO_REPEAT, taskSequence, false);
                             Function.Call(Hash.CLOSE_SEQUENCE_TASK, taskSequence);
-                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, B, taskSequence);
+                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, driver, taskSequence);
                             Function.Call(Hash.CLEAR_SEQUENCE_TASK, &taskSequence);
                             // AlwaysKeepTask keeps the ped on its given task instead of dropping
                             // it for ambient reactions.
-                            B.AlwaysKeepTask = true;
-                            RandomSpawn STerM_Event = new RandomSpawn();
-                            STerM_Event.RandomSpawnDriver = B;
+                            driver.AlwaysKeepTask = true;
+                            RandomSpawn spawn = new RandomSpawn();
+                            spawn.RandomSpawnDriver = driver;
                             if (MissionRandomSpawn[index].Random_Actors_Passenger == true)
                             {
-                                Ped C = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                C.RelationshipGroup = Enemy_Relationship_Group;
-                                C.AddBlip();
-                                C.CurrentBlip.Scale = 0.75f;
-                                C.IsPersistent = true;
-                                C.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                Function.Call(Hash.TASK_ENTER_VEHICLE, C, A, -1, 0, 0.25f, 16, 0);
-                                Function.Call((Hash)0x85F462BADC7DA47F, C, Game.Player.Character);
-                                C.AlwaysKeepTask = true;
-                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, C, 1, true);
-                                Function.Call(Hash.SET_PED_COMBAT_RANGE, C, 500);
-                                STerM_Event.RandomSpawPasenger = C;
+                                Ped passenger = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                passenger.RelationshipGroup = Enemy_Relationship_Group;
+                                passenger.AddBlip();
+                                passenger.CurrentBlip.Scale = 0.75f;
+                                passenger.IsPersistent = true;
+                                passenger.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                Function.Call(Hash.TASK_ENTER_VEHICLE, passenger, vehicle, -1, 0, 0.25f, 16, 0);
+                                Function.Call((Hash)0x85F462BADC7DA47F, passenger, Game.Player.Character);
+                                passenger.AlwaysKeepTask = true;
+                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, passenger, 1, true);
+                                Function.Call(Hash.SET_PED_COMBAT_RANGE, passenger, 500);
+                                spawn.RandomSpawPasenger = passenger;
                             }
 
                             // The vehicle is assigned after the passenger, but before the entry is
                             // added to the list, so the cleanup always sees it.
-                            STerM_Event.RandomSpawnVehicle = A;
+                            spawn.RandomSpawnVehicle = vehicle;
                             //FILL WITH CPU
-                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && A.PassengerSeats > 0)
+                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && vehicle.PassengerSeats > 0)
                             {
-                                for (int i = 1; i < A.PassengerSeats; i++)
+                                for (int i = 1; i < vehicle.PassengerSeats; i++)
                                 {
-                                    Ped D = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                    D.IsPersistent = true;
-                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, D, 1, true);
-                                    D.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                    D.AddBlip();
-                                    D.CurrentBlip.Scale = 0.75f;
-                                    Function.Call(Hash.TASK_ENTER_VEHICLE, D, A, -1, i, 0.25f, 16, 0);
-                                    Function.Call((Hash)0x85F462BADC7DA47F, D, Game.Player.Character);
-                                    Function.Call(Hash.SET_PED_COMBAT_RANGE, D, 500);
-                                    D.AlwaysKeepTask = true;
-                                    D.RelationshipGroup = Enemy_Relationship_Group;
-                                    STerM_Event.RandomSpawOccupants.Add(D);
+                                    Ped occupant = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                    occupant.IsPersistent = true;
+                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, occupant, 1, true);
+                                    occupant.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                    occupant.AddBlip();
+                                    occupant.CurrentBlip.Scale = 0.75f;
+                                    Function.Call(Hash.TASK_ENTER_VEHICLE, occupant, vehicle, -1, i, 0.25f, 16, 0);
+                                    Function.Call((Hash)0x85F462BADC7DA47F, occupant, Game.Player.Character);
+                                    Function.Call(Hash.SET_PED_COMBAT_RANGE, occupant, 500);
+                                    occupant.AlwaysKeepTask = true;
+                                    occupant.RelationshipGroup = Enemy_Relationship_Group;
+                                    spawn.RandomSpawOccupants.Add(occupant);
                                 }
                             }
-                            MissionRandomSpawn[index].RandomSpawnsList.Add(STerM_Event);
+                            MissionRandomSpawn[index].RandomSpawnsList.Add(spawn);
                             MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                             MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned = MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned + 1;
                             MissionRandomSpawn[index].RandomSpawnReSpawnTimes -= 1;
                             Actor_Model.MarkAsNoLongerNeeded();
-                            car_model1.MarkAsNoLongerNeeded();
+                            vehicleModel.MarkAsNoLongerNeeded();
                         }
                     }
                     /////////////////////
@@ -1073,36 +1073,36 @@ public partial class Mission_Maker11_10_20171 : Script
                             Heading = Function.Call<float>(Hash.GET_HEADING_FROM_VECTOR_2D, Game.Player.Character.Position.X - Spawn_Pos.X, Game.Player.Character.Position.Y - Spawn_Pos.Y);
                             heading.GetResult<float>();
 
-                            Model car_model1 = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
-                            car_model1.Request(250);
-                            if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                            Model vehicleModel = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
+                            vehicleModel.Request(250);
+                            if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                             {
-                                while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                             }
-                            if (car_model1.IsInCdImage == false || car_model1.IsValid == false)
+                            if (vehicleModel.IsInCdImage == false || vehicleModel.IsValid == false)
                             {
-                                car_model1 = new Model("rhapsody");
-                                car_model1.Request(250);
-                                if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                                vehicleModel = new Model("rhapsody");
+                                vehicleModel.Request(250);
+                                if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                                 {
-                                    while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                    while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                                 }
                             }
-                            Vehicle A = World.CreateVehicle(car_model1, Road_Pos, Heading);
-                            A.Speed = 10f;
+                            Vehicle vehicle = World.CreateVehicle(vehicleModel, Road_Pos, Heading);
+                            vehicle.Speed = 10f;
                             
-                            Function.Call((Hash)0xA178472EBB8AE60D, A);
-                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, A, true);
-                            A.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
-                            A.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
-                            A.PearlescentColor = GTA.VehicleColor.MetallicBlack;
-                            A.DirtLevel = 0f;
+                            Function.Call((Hash)0xA178472EBB8AE60D, vehicle);
+                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, vehicle, true);
+                            vehicle.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
+                            vehicle.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
+                            vehicle.PearlescentColor = GTA.VehicleColor.MetallicBlack;
+                            vehicle.DirtLevel = 0f;
                             // The speed ends at 15; the 10 set right after creation is
                             // overwritten.
-                            A.Speed = 15f;
-                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, A.Handle, 0);
-                            A.SetMod(VehicleMod.Frame, 0, true);
-                            A.SetMod(VehicleMod.Roof, 0, true);
+                            vehicle.Speed = 15f;
+                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, vehicle.Handle, 0);
+                            vehicle.SetMod(VehicleMod.Frame, 0, true);
+                            vehicle.SetMod(VehicleMod.Roof, 0, true);
                             Road_Pos = World.GetNextPositionOnSidewalk(Road_Pos);
                             Model Actor_Model = new Model(MissionRandomSpawn[index].Random_Actors_Actor_Model_Name);
                             Actor_Model.Request(250);
@@ -1119,78 +1119,78 @@ public partial class Mission_Maker11_10_20171 : Script
                                     while (!Actor_Model.IsLoaded) Script.Wait(50);
                                 }
                             }
-                            Ped B = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, B, 1, true);
-                            B.RelationshipGroup = Enemy_Relationship_Group;
-                            Function.Call(Hash.SET_PED_COMBAT_RANGE, B, 500);
-                            B.AddBlip();
-                            B.CurrentBlip.Scale = 0.75f;
-                            B.IsPersistent = true;
-                            B.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                            Ped driver = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, driver, 1, true);
+                            driver.RelationshipGroup = Enemy_Relationship_Group;
+                            Function.Call(Hash.SET_PED_COMBAT_RANGE, driver, 500);
+                            driver.AddBlip();
+                            driver.CurrentBlip.Scale = 0.75f;
+                            driver.IsPersistent = true;
+                            driver.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
                             // Air crews get the default firing pattern and zero accuracy; ground
                             // crews keep their model's own values.
-                            B.FiringPattern = FiringPattern.Default;
-                            B.Accuracy = 0;
+                            driver.FiringPattern = FiringPattern.Default;
+                            driver.Accuracy = 0;
                             int taskSequence = 0;
                             Function.Call(Hash.OPEN_SEQUENCE_TASK, &taskSequence);
                             // This is placed first in the sequence so the ped ignores ambient
                             // events while running the steps after it.
                             Function.Call(Hash.TASK_SET_BLOCKING_OF_NON_TEMPORARY_EVENTS, 0, true);
-                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, A, -1, -1, 0.25f, 16, 0);
+                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, vehicle, -1, -1, 0.25f, 16, 0);
                             // The heli task follows the player's ped as its target once the pilot
                             // has entered.
-                            Function.Call(Hash.TASK_HELI_MISSION, 0, A, 0, Game.Player.Character.Handle, 0, 0, 0, 6, 100f, 50f, -1f, 2700, 25, -1f, 0);
+                            Function.Call(Hash.TASK_HELI_MISSION, 0, vehicle, 0, Game.Player.Character.Handle, 0, 0, 0, 6, 100f, 50f, -1f, 2700, 25, -1f, 0);
                             Function.Call(Hash.SET_SEQUENCE_TO_REPEAT, taskSequence, false);
                             Function.Call(Hash.CLOSE_SEQUENCE_TASK, taskSequence);
-                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, B, taskSequence);
+                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, driver, taskSequence);
                             Function.Call(Hash.CLEAR_SEQUENCE_TASK, &taskSequence);
-                            B.AlwaysKeepTask = true;
-                            RandomSpawn STerM_Event = new RandomSpawn();
-                            STerM_Event.RandomSpawnDriver = B;
+                            driver.AlwaysKeepTask = true;
+                            RandomSpawn spawn = new RandomSpawn();
+                            spawn.RandomSpawnDriver = driver;
                             if (MissionRandomSpawn[index].Random_Actors_Passenger == true)
                             {
-                                Ped C = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                C.RelationshipGroup = Enemy_Relationship_Group;
-                                C.AddBlip();
-                                C.CurrentBlip.Scale = 0.75f;
-                                C.IsPersistent = true;
-                                C.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                C.FiringPattern = FiringPattern.Default;
-                                C.Accuracy = 0;
-                                Function.Call(Hash.TASK_ENTER_VEHICLE, C, A, -1, 0, 0.25f, 16, 0);
-                                Function.Call((Hash)0x85F462BADC7DA47F, C, Game.Player.Character);
-                                C.AlwaysKeepTask = true;
-                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, C, 1, true);
-                                Function.Call(Hash.SET_PED_COMBAT_RANGE, C, 500);
-                                STerM_Event.RandomSpawPasenger = C;
+                                Ped passenger = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                passenger.RelationshipGroup = Enemy_Relationship_Group;
+                                passenger.AddBlip();
+                                passenger.CurrentBlip.Scale = 0.75f;
+                                passenger.IsPersistent = true;
+                                passenger.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                passenger.FiringPattern = FiringPattern.Default;
+                                passenger.Accuracy = 0;
+                                Function.Call(Hash.TASK_ENTER_VEHICLE, passenger, vehicle, -1, 0, 0.25f, 16, 0);
+                                Function.Call((Hash)0x85F462BADC7DA47F, passenger, Game.Player.Character);
+                                passenger.AlwaysKeepTask = true;
+                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, passenger, 1, true);
+                                Function.Call(Hash.SET_PED_COMBAT_RANGE, passenger, 500);
+                                spawn.RandomSpawPasenger = passenger;
                             }
-                            STerM_Event.RandomSpawnVehicle = A;
-                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && A.PassengerSeats > 0)
+                            spawn.RandomSpawnVehicle = vehicle;
+                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && vehicle.PassengerSeats > 0)
                             {
-                                for (int i = 1; i < A.PassengerSeats; i++)
+                                for (int i = 1; i < vehicle.PassengerSeats; i++)
                                 {
-                                    Ped D = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                    D.IsPersistent = true;
-                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, D, 1, true);
-                                    D.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                    D.FiringPattern = FiringPattern.Default;
-                                    D.Accuracy = 0;
-                                    D.AddBlip();
-                                    D.CurrentBlip.Scale = 0.75f;
-                                    Function.Call(Hash.TASK_ENTER_VEHICLE, D, A, -1, i, 0.25f, 16, 0);
-                                    Function.Call((Hash)0x85F462BADC7DA47F, D, Game.Player.Character);
-                                    Function.Call(Hash.SET_PED_COMBAT_RANGE, D, 500);
-                                    D.AlwaysKeepTask = true;
-                                    D.RelationshipGroup = Enemy_Relationship_Group;
-                                    STerM_Event.RandomSpawOccupants.Add(D);
+                                    Ped occupant = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                    occupant.IsPersistent = true;
+                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, occupant, 1, true);
+                                    occupant.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                    occupant.FiringPattern = FiringPattern.Default;
+                                    occupant.Accuracy = 0;
+                                    occupant.AddBlip();
+                                    occupant.CurrentBlip.Scale = 0.75f;
+                                    Function.Call(Hash.TASK_ENTER_VEHICLE, occupant, vehicle, -1, i, 0.25f, 16, 0);
+                                    Function.Call((Hash)0x85F462BADC7DA47F, occupant, Game.Player.Character);
+                                    Function.Call(Hash.SET_PED_COMBAT_RANGE, occupant, 500);
+                                    occupant.AlwaysKeepTask = true;
+                                    occupant.RelationshipGroup = Enemy_Relationship_Group;
+                                    spawn.RandomSpawOccupants.Add(occupant);
                                 }
                             }
-                            MissionRandomSpawn[index].RandomSpawnsList.Add(STerM_Event);
+                            MissionRandomSpawn[index].RandomSpawnsList.Add(spawn);
                             MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                             MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned = MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned + 1;
                             MissionRandomSpawn[index].RandomSpawnReSpawnTimes -= 1;
                             Actor_Model.MarkAsNoLongerNeeded();
-                            car_model1.MarkAsNoLongerNeeded();
+                            vehicleModel.MarkAsNoLongerNeeded();
                         }
                     }
                     /////////////////////
@@ -1227,34 +1227,34 @@ public partial class Mission_Maker11_10_20171 : Script
                             Heading = Function.Call<float>(Hash.GET_HEADING_FROM_VECTOR_2D, Game.Player.Character.Position.X - Spawn_Pos.X, Game.Player.Character.Position.Y - Spawn_Pos.Y);
                             heading.GetResult<float>();
                                                         
-                            Model car_model1 = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
-                            car_model1.Request(250);
-                            if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                            Model vehicleModel = new Model(MissionRandomSpawn[index].Random_Actors_Vehicle_Model_Name);
+                            vehicleModel.Request(250);
+                            if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                             {
-                                while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                             }
-                            if (car_model1.IsInCdImage == false || car_model1.IsValid == false)
+                            if (vehicleModel.IsInCdImage == false || vehicleModel.IsValid == false)
                             {
-                                car_model1 = new Model("rhapsody");
-                                car_model1.Request(250);
-                                if (car_model1.IsInCdImage == true && car_model1.IsValid == true)
+                                vehicleModel = new Model("rhapsody");
+                                vehicleModel.Request(250);
+                                if (vehicleModel.IsInCdImage == true && vehicleModel.IsValid == true)
                                 {
-                                    while (!car_model1.IsLoaded) GTA.Script.Wait(50);
+                                    while (!vehicleModel.IsLoaded) GTA.Script.Wait(50);
                                 }
                             }
-                            Vehicle A = World.CreateVehicle(car_model1, Road_Pos, Heading);
-                            A.Speed = 30f;
-                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, A, true);
-                            A.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
-                            A.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
-                            A.PearlescentColor = GTA.VehicleColor.MetallicBlack;
-                            A.DirtLevel = 0f;
+                            Vehicle vehicle = World.CreateVehicle(vehicleModel, Road_Pos, Heading);
+                            vehicle.Speed = 30f;
+                            Function.Call(Hash.SET_ENTITY_LOAD_COLLISION_FLAG, vehicle, true);
+                            vehicle.PrimaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Primary_Color;
+                            vehicle.SecondaryColor = MissionRandomSpawn[index].Random_Actors_Vehicle_Secondary_Color;
+                            vehicle.PearlescentColor = GTA.VehicleColor.MetallicBlack;
+                            vehicle.DirtLevel = 0f;
                             // This replaces the 30 set right after creation, so the plane starts
                             // at 15.
-                            A.Speed = 15f;
-                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, A.Handle, 0);
-                            A.SetMod(VehicleMod.Frame, 0, true);
-                            A.SetMod(VehicleMod.Roof, 0, true);
+                            vehicle.Speed = 15f;
+                            Function.Call(Hash.SET_VEHICLE_MOD_KIT, vehicle.Handle, 0);
+                            vehicle.SetMod(VehicleMod.Frame, 0, true);
+                            vehicle.SetMod(VehicleMod.Roof, 0, true);
 
                             Road_Pos = World.GetNextPositionOnSidewalk(Road_Pos);
                             Model Actor_Model = new Model(MissionRandomSpawn[index].Random_Actors_Actor_Model_Name);
@@ -1274,71 +1274,71 @@ public partial class Mission_Maker11_10_20171 : Script
                             }
                             // The plane driver, passenger and occupants are created without a
                             // blip, unlike the other vehicle types.
-                            Ped B = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, B, 1, true);
-                            B.RelationshipGroup = Enemy_Relationship_Group;
-                            Function.Call(Hash.SET_PED_COMBAT_RANGE, B, 500);
-                            B.IsPersistent = true;
-                            B.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                            B.FiringPattern = FiringPattern.Default;
-                            B.Accuracy = 0;
+                            Ped driver = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                            Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, driver, 1, true);
+                            driver.RelationshipGroup = Enemy_Relationship_Group;
+                            Function.Call(Hash.SET_PED_COMBAT_RANGE, driver, 500);
+                            driver.IsPersistent = true;
+                            driver.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                            driver.FiringPattern = FiringPattern.Default;
+                            driver.Accuracy = 0;
                             // ShootRate 1000 is set on the plane driver only.
-                            B.ShootRate = 1000;
+                            driver.ShootRate = 1000;
                             int taskSequence = 0;
                             Function.Call(Hash.OPEN_SEQUENCE_TASK, &taskSequence);
                             Function.Call(Hash.TASK_SET_BLOCKING_OF_NON_TEMPORARY_EVENTS, 0, true);
-                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, A, -1, -1, 0.25f, 16, 0);
+                            Function.Call(Hash.TASK_ENTER_VEHICLE, 0, vehicle, -1, -1, 0.25f, 16, 0);
                             Function.Call(Hash.TASK_COMBAT_PED, 0, Game.Player.Character.Handle, 0, 16);
                             Function.Call(Hash.TASK_VEHICLE_CHASE, 0, Game.Player.Character.Handle);
                             Function.Call((Hash)0x85F462BADC7DA47F, 0, Game.Player.Character);
                             Function.Call(Hash.SET_SEQUENCE_TO_REPEAT, taskSequence, false);
                             Function.Call(Hash.CLOSE_SEQUENCE_TASK, taskSequence);
-                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, B, taskSequence);
+                            Function.Call(Hash.TASK_PERFORM_SEQUENCE, driver, taskSequence);
                             Function.Call(Hash.CLEAR_SEQUENCE_TASK, &taskSequence);
-                            B.AlwaysKeepTask = true;
+                            driver.AlwaysKeepTask = true;
 
-                            RandomSpawn STerM_Event = new RandomSpawn();
-                            STerM_Event.RandomSpawnDriver = B;
+                            RandomSpawn spawn = new RandomSpawn();
+                            spawn.RandomSpawnDriver = driver;
                             if (MissionRandomSpawn[index].Random_Actors_Passenger == true)
                             {
-                                Ped C = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                C.RelationshipGroup = Enemy_Relationship_Group;
-                                C.IsPersistent = true;
-                                C.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                C.FiringPattern = FiringPattern.Default;
-                                C.Accuracy = 0;
-                                Function.Call(Hash.TASK_ENTER_VEHICLE, C, A, -1, 0, 0.25f, 16, 0);
-                                Function.Call((Hash)0x85F462BADC7DA47F, C, Game.Player.Character);
-                                C.AlwaysKeepTask = true;
-                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, C, 1, true);
-                                Function.Call(Hash.SET_PED_COMBAT_RANGE, C, 500);
-                                STerM_Event.RandomSpawPasenger = C;
+                                Ped passenger = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                passenger.RelationshipGroup = Enemy_Relationship_Group;
+                                passenger.IsPersistent = true;
+                                passenger.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                passenger.FiringPattern = FiringPattern.Default;
+                                passenger.Accuracy = 0;
+                                Function.Call(Hash.TASK_ENTER_VEHICLE, passenger, vehicle, -1, 0, 0.25f, 16, 0);
+                                Function.Call((Hash)0x85F462BADC7DA47F, passenger, Game.Player.Character);
+                                passenger.AlwaysKeepTask = true;
+                                Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, passenger, 1, true);
+                                Function.Call(Hash.SET_PED_COMBAT_RANGE, passenger, 500);
+                                spawn.RandomSpawPasenger = passenger;
                             }
-                            STerM_Event.RandomSpawnVehicle = A;
-                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && A.PassengerSeats > 0)
+                            spawn.RandomSpawnVehicle = vehicle;
+                            if (MissionRandomSpawn[index].Random_Actors_Fill_With_Occupants == true && vehicle.PassengerSeats > 0)
                             {
-                                for (int i = 1; i < A.PassengerSeats; i++)
+                                for (int i = 1; i < vehicle.PassengerSeats; i++)
                                 {
-                                    Ped D = World.CreatePed(Actor_Model, Road_Pos, Heading);
-                                    D.IsPersistent = true;
-                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, D, 1, true);
-                                    D.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
-                                    D.FiringPattern = FiringPattern.Default;
-                                    D.Accuracy = 0;
-                                    Function.Call(Hash.TASK_ENTER_VEHICLE, D, A, -1, i, 0.25f, 16, 0);
-                                    Function.Call((Hash)0x85F462BADC7DA47F, D, Game.Player.Character);
-                                    Function.Call(Hash.SET_PED_COMBAT_RANGE, D, 500);
-                                    D.AlwaysKeepTask = true;
-                                    D.RelationshipGroup = Enemy_Relationship_Group;
-                                    STerM_Event.RandomSpawOccupants.Add(D);
+                                    Ped occupant = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                                    occupant.IsPersistent = true;
+                                    Function.Call(Hash.SET_PED_COMBAT_ATTRIBUTES, occupant, 1, true);
+                                    occupant.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                                    occupant.FiringPattern = FiringPattern.Default;
+                                    occupant.Accuracy = 0;
+                                    Function.Call(Hash.TASK_ENTER_VEHICLE, occupant, vehicle, -1, i, 0.25f, 16, 0);
+                                    Function.Call((Hash)0x85F462BADC7DA47F, occupant, Game.Player.Character);
+                                    Function.Call(Hash.SET_PED_COMBAT_RANGE, occupant, 500);
+                                    occupant.AlwaysKeepTask = true;
+                                    occupant.RelationshipGroup = Enemy_Relationship_Group;
+                                    spawn.RandomSpawOccupants.Add(occupant);
                                 }
                             }
-                            MissionRandomSpawn[index].RandomSpawnsList.Add(STerM_Event);
+                            MissionRandomSpawn[index].RandomSpawnsList.Add(spawn);
                             MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                             MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned = MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned + 1;
                             MissionRandomSpawn[index].RandomSpawnReSpawnTimes -= 1;
                             Actor_Model.MarkAsNoLongerNeeded();
-                            car_model1.MarkAsNoLongerNeeded();
+                            vehicleModel.MarkAsNoLongerNeeded();
                         }
                     }
                     /////////////////////
@@ -1437,34 +1437,34 @@ public partial class Mission_Maker11_10_20171 : Script
                             }
                         }
 
-                        Ped B = World.CreatePed(Actor_Model, Road_Pos, Heading);
+                        Ped driver = World.CreatePed(Actor_Model, Road_Pos, Heading);
                         
                         // Releasing the model right after creation leaves the ped already made
                         // untouched; it only lets the model stream out later.
                         Actor_Model.MarkAsNoLongerNeeded();
                         
-                        B.RelationshipGroup = Enemy_Relationship_Group;
-                        Function.Call(Hash.SET_PED_COMBAT_MOVEMENT, B, 2);
-                        Function.Call(Hash.SET_PED_COMBAT_ABILITY, B, 2);
-                        Function.Call(Hash.SET_PED_COMBAT_RANGE, B, 0);
-                        Function.Call(Hash.SET_PED_TARGET_LOSS_RESPONSE, B, 1);
-                        Function.Call(Hash.SET_PED_ALERTNESS, B, 3);
-                        B.AddBlip();
-                        B.CurrentBlip.Scale = 0.75f;
-                        B.IsPersistent = true;
-                        B.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
+                        driver.RelationshipGroup = Enemy_Relationship_Group;
+                        Function.Call(Hash.SET_PED_COMBAT_MOVEMENT, driver, 2);
+                        Function.Call(Hash.SET_PED_COMBAT_ABILITY, driver, 2);
+                        Function.Call(Hash.SET_PED_COMBAT_RANGE, driver, 0);
+                        Function.Call(Hash.SET_PED_TARGET_LOSS_RESPONSE, driver, 1);
+                        Function.Call(Hash.SET_PED_ALERTNESS, driver, 3);
+                        driver.AddBlip();
+                        driver.CurrentBlip.Scale = 0.75f;
+                        driver.IsPersistent = true;
+                        driver.Weapons.Give(MissionRandomSpawn[index].Random_Actors_Weapon_Model_Name, 9999, true, true);
                         // The on-foot ped gets the combat task directly, with no sequence and no
                         // vehicle. The combat settings above are applied before it.
-                        Function.Call(Hash.TASK_COMBAT_PED, B, Game.Player.Character.Handle, 0, 16);
-                        B.AlwaysKeepTask = true;
+                        Function.Call(Hash.TASK_COMBAT_PED, driver, Game.Player.Character.Handle, 0, 16);
+                        driver.AlwaysKeepTask = true;
 
-                        RandomSpawn STerM_Event = new RandomSpawn();
+                        RandomSpawn spawn = new RandomSpawn();
                         // The on-foot ped is stored as RandomSpawnDriver because that is the only
                         // slot the on-foot cleanup checks. Passenger and occupants stay empty, so
                         // releasing this ped empties the entry.
-                        STerM_Event.RandomSpawnDriver = B;
+                        spawn.RandomSpawnDriver = driver;
                         
-                        MissionRandomSpawn[index].RandomSpawnsList.Add(STerM_Event);
+                        MissionRandomSpawn[index].RandomSpawnsList.Add(spawn);
                         MissionRandomSpawn[index].RandomSpawnSpawnTime = Game.GameTime;
                         MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned = MissionRandomSpawn[index].RandomSpawnSpawnCurrentlySpawned + 1;
                         MissionRandomSpawn[index].RandomSpawnReSpawnTimes -= 1;
