@@ -110,8 +110,7 @@ public partial class Mission_Maker11_10_20171 : Script
                         int Obj2 = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "ObjectiveNumber[" + n + "]", 0);
                         // Each entry references mp.prop, so the prop must be created before this
                         // loop runs.
-                        NeededForPropObjective temp = new NeededForPropObjective(mp.prop, Obj2);
-                        mp.Needed_For_Prop_Objective.Add(temp);
+                        mp.Needed_For_Prop_Objective.Add(new NeededForPropObjective(mp.prop, Obj2));
 
                     }
                 }
@@ -142,8 +141,7 @@ public partial class Mission_Maker11_10_20171 : Script
                     for (int i = 0; i < Needed_For_Pickup_Prop_Objective_Count; i++)
                     {
                         int Obj2 = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Pickup_Props[" + pp + "]" + "Needed_For_Pickup_Prop_Objective[" + i + "]", 0);
-                        NeededForPickupPropObjective temp = new NeededForPickupPropObjective(Obj2);
-                        mpp.Needed_For_Pickup_Prop_Objective.Add(temp);
+                        mpp.Needed_For_Pickup_Prop_Objective.Add(new NeededForPickupPropObjective(Obj2));
                     }
                     Obj.mission_Pickup_Props.Add(mpp);
                 }
@@ -153,8 +151,7 @@ public partial class Mission_Maker11_10_20171 : Script
                     for (int i = 0; i < Needed_For_Pickup_Prop_Objective_Count; i++)
                     {
                         int Obj2 = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Pickup_Props[" + pp + "]" + "Needed_For_Pickup_Prop_Objective[" + i + "]", 0);
-                        NeededForPickupPropObjective temp = new NeededForPickupPropObjective(Obj2);
-                        mpp.Needed_For_Pickup_Prop_Objective.Add(temp);
+                        mpp.Needed_For_Pickup_Prop_Objective.Add(new NeededForPickupPropObjective(Obj2));
                     }
                     Obj.mission_Pickup_Props.Add(mpp);
                 }
@@ -396,8 +393,7 @@ public partial class Mission_Maker11_10_20171 : Script
                         int ActorIndex = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForActorIndex[" + veh_Act + "]", -1);
                         int TaskIndex = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForActorTaskIndex[" + veh_Act + "]", -1);
 
-                        VehicleNeededForActor ectemp = new VehicleNeededForActor(ObjectiveNumber, ActorIndex, TaskIndex);
-                        mVeh.NeededForActors.Add(ectemp);
+                        mVeh.NeededForActors.Add(new VehicleNeededForActor(ObjectiveNumber, ActorIndex, TaskIndex));
                     }
                 }
 
@@ -409,15 +405,13 @@ public partial class Mission_Maker11_10_20171 : Script
                         int ObjectiveNumber = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForVehicleObjectiveNumber[" + veh_obj + "]", -1);
                         int VehicleIndex = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForVehicleIndex[" + veh_obj + "]", -1);
 
-                        VehicleNeededForObjective fortemp = new VehicleNeededForObjective(ObjectiveNumber, VehicleIndex);
-                        mVeh.NeededForObjectives.Add(fortemp);
+                        mVeh.NeededForObjectives.Add(new VehicleNeededForObjective(ObjectiveNumber, VehicleIndex));
                     }
                 }
 
                 for (int v_hi = 0; v_hi < NeededForObjectiveHintCount; v_hi++)
                 {
-                    int valueWithInxed = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForObjectiveHint[" + v_hi + "]", 0);
-                    mVeh.NeededForObjectiveHint.Add(valueWithInxed);
+                    mVeh.NeededForObjectiveHint.Add(missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForObjectiveHint[" + v_hi + "]", 0));
                 }
 
                 if (NeededForSetPlayerActorCount > 0)
@@ -434,8 +428,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 }
                 for (int v_hi = 0; v_hi < NeededForObjectiveCutsceneCount; v_hi++)
                 {
-                    int valueWithInxed = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForObjectiveCutscene[" + v_hi + "]", 0);
-                    mVeh.NeededForObjectiveCutscene.Add(valueWithInxed);
+                    mVeh.NeededForObjectiveCutscene.Add(missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Vehicles[" + v + "]" + "NeededForObjectiveCutscene[" + v_hi + "]", 0));
                 }
             }
         }
@@ -596,24 +589,21 @@ public partial class Mission_Maker11_10_20171 : Script
                                 float PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionZ", 0);
                                 // time defaults to 1 when not saved.
                                 int time = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "time", 1);
-                                TaskSegment PauseSegement = new TaskSegment(new PauseTask(new Vector3(PositionX, PositionY, PositionZ), time));
-                                mA.TaskList.Add(PauseSegement);
+                                mA.TaskList.Add(new TaskSegment(new PauseTask(new Vector3(PositionX, PositionY, PositionZ), time)));
                                 break;
                             case "UseMoblePhone":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
                                 PositionY = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionY", 0);
                                 PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionZ", 0);
                                 time = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "time", 1);
-                                TaskSegment PhoneSegement = new TaskSegment(new UseMoblePhoneTask(new Vector3(PositionX, PositionY, PositionZ), time));
-                                mA.TaskList.Add(PhoneSegement);
+                                mA.TaskList.Add(new TaskSegment(new UseMoblePhoneTask(new Vector3(PositionX, PositionY, PositionZ), time)));
                                 break;
                             case "TalkingTask":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
                                 PositionY = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionY", 0);
                                 PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionZ", 0);
                                 time = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "time", 1);
-                                TaskSegment TalkingSegment = new TaskSegment(new TalkingTask(new Vector3(PositionX, PositionY, PositionZ), time));
-                                mA.TaskList.Add(TalkingSegment);
+                                mA.TaskList.Add(new TaskSegment(new TalkingTask(new Vector3(PositionX, PositionY, PositionZ), time)));
                                 break;
                             case "GestureAnimationTask":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
@@ -627,16 +617,14 @@ public partial class Mission_Maker11_10_20171 : Script
                                 {
                                     animName = "gesture_come_here_hard";
                                 }
-                                TaskSegment GestureSegment = new TaskSegment(new GestureAnimationTask(new Vector3(PositionX, PositionY, PositionZ), time, animName));
-                                mA.TaskList.Add(GestureSegment);
+                                mA.TaskList.Add(new TaskSegment(new GestureAnimationTask(new Vector3(PositionX, PositionY, PositionZ), time, animName)));
                                 break;
                             case "BlockNonTemporaryEvents":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
                                 PositionY = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionY", 0);
                                 PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionZ", 0);
                                 bool Block = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "Block", true);
-                                TaskSegment Blocksegment = new TaskSegment(new BlockEventsTask(new Vector3(PositionX, PositionY, PositionZ), Block));
-                                mA.TaskList.Add(Blocksegment);
+                                mA.TaskList.Add(new TaskSegment(new BlockEventsTask(new Vector3(PositionX, PositionY, PositionZ), Block)));
                                 break;
                             case "HandsUp":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
@@ -644,16 +632,14 @@ public partial class Mission_Maker11_10_20171 : Script
                                 PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionZ", 0);
                                 time = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "time", 1);
                                 bool FacePlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "FacePlayer", true);
-                                TaskSegment HandsUpSegment = new TaskSegment(new HandsUpTask(new Vector3(PositionX, PositionY, PositionZ), time, FacePlayer));
-                                mA.TaskList.Add(HandsUpSegment);
+                                mA.TaskList.Add(new TaskSegment(new HandsUpTask(new Vector3(PositionX, PositionY, PositionZ), time, FacePlayer)));
                                 break;
                             case "AchieveHeading":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
                                 PositionY = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionY", 0);
                                 PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionZ", 0);
                                 float heading = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "heading", 0);
-                                TaskSegment AchieveHeadingSegment = new TaskSegment(new AchieveHeadingTask(new Vector3(PositionX, PositionY, PositionZ), heading));
-                                mA.TaskList.Add(AchieveHeadingSegment);
+                                mA.TaskList.Add(new TaskSegment(new AchieveHeadingTask(new Vector3(PositionX, PositionY, PositionZ), heading)));
                                 break;
                             case "WalkTo":
                                 float DestinationX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "DestinationX", 0);
@@ -662,8 +648,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                 float Rotation = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "Rotation", 0);
                                 float Speed = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "Speed", 0);
                                 bool GoStraitToCoord = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "GoStraitToCoord", false);
-                                TaskSegment WalkToTaskSegement = new TaskSegment(new WalkToTask(new Vector3(DestinationX, DestinationY, DestinationZ), Rotation, Speed, GoStraitToCoord));
-                                mA.TaskList.Add(WalkToTaskSegement);
+                                mA.TaskList.Add(new TaskSegment(new WalkToTask(new Vector3(DestinationX, DestinationY, DestinationZ), Rotation, Speed, GoStraitToCoord)));
                                 break;
                             // An EnterVehicle segment is only built when some objective's vehicle
                             // has a NeededForActors entry matching this objective (index), this
@@ -692,8 +677,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                                     && objectives[o].mission_Vehicles[j].NeededForActors[a1].ObjectiveNumber == index 
                                                     && objectives[o].mission_Vehicles[j].NeededForActors[a1].ActorIndex == a)
                                                 {
-                                                    TaskSegment EnterVehicleSegement = new TaskSegment(new EnterVehicle(new Vector3(PositionX, PositionY, PositionZ), objectives[o].mission_Vehicles[j], Speed, SeatIndex, taskIndex, false));
-                                                    mA.TaskList.Add(EnterVehicleSegement);
+                                                    mA.TaskList.Add(new TaskSegment(new EnterVehicle(new Vector3(PositionX, PositionY, PositionZ), objectives[o].mission_Vehicles[j], Speed, SeatIndex, taskIndex, false)));
                                                 }
                                             }
                                         }
@@ -719,15 +703,13 @@ public partial class Mission_Maker11_10_20171 : Script
                                 bool IgnoreRoads = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "IgnoreRoads", false);
                                 bool IgnoreAllPathing = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "IgnoreAllPathing", false);
                                 bool AvoidHighWays = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "AvoidHighWays", false);
-                                TaskSegment DriveSegment = new TaskSegment(new Drive(new Vector3(PositionX, PositionY, PositionZ), Speed, StopBeforeVehicles, StopBeforeActors, AvoidVehicles, AvoidEmptyVehicles, AvoidActors, AvoidObjects, StopAtLights, UseBlinkers, AllowGoingWrongWay, Reverse, TakeShortestPath, IgnoreRoads, IgnoreAllPathing, AvoidHighWays));
-                                mA.TaskList.Add(DriveSegment);
+                                mA.TaskList.Add(new TaskSegment(new Drive(new Vector3(PositionX, PositionY, PositionZ), Speed, StopBeforeVehicles, StopBeforeActors, AvoidVehicles, AvoidEmptyVehicles, AvoidActors, AvoidObjects, StopAtLights, UseBlinkers, AllowGoingWrongWay, Reverse, TakeShortestPath, IgnoreRoads, IgnoreAllPathing, AvoidHighWays)));
                                 break;
                             case "VehicleSubTaskAttackPlayerTask":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
                                 PositionY = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionY", 0);
                                 PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionZ", 0);
-                                TaskSegment VehicleSubTaskAttackPlayerTaskSegment = new TaskSegment(new VehicleSubTaskAttackPlayerTask(new Vector3(PositionX, PositionY, PositionZ)));
-                                mA.TaskList.Add(VehicleSubTaskAttackPlayerTaskSegment);
+                                mA.TaskList.Add(new TaskSegment(new VehicleSubTaskAttackPlayerTask(new Vector3(PositionX, PositionY, PositionZ))));
                                 break;
                             case "VehicleFollow(Player)":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
@@ -736,8 +718,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                 float speed = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "speed", 0);
                                 // minDistance defaults to 10 and Hight to 30 below.
                                 int minDistance = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "minDistance", 10);
-                                TaskSegment VehicleFollowSegment = new TaskSegment(new VehicleFollowTask(new Vector3(PositionX, PositionY, PositionZ), speed, minDistance));
-                                mA.TaskList.Add(VehicleFollowSegment);
+                                mA.TaskList.Add(new TaskSegment(new VehicleFollowTask(new Vector3(PositionX, PositionY, PositionZ), speed, minDistance)));
                                 break;
                             case "VehicleHeliTask":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
@@ -748,8 +729,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                 bool FollowPlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "FollowPlayer", false);
                                 bool AttackPlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "AttackPlayer", false);
                                 bool Land = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "Land", false);
-                                TaskSegment VehicleHeliTaskSegment = new TaskSegment(new VehicleHeliTask(new Vector3(PositionX, PositionY, PositionZ), speed, Hight, FollowPlayer, AttackPlayer, Land));
-                                mA.TaskList.Add(VehicleHeliTaskSegment);
+                                mA.TaskList.Add(new TaskSegment(new VehicleHeliTask(new Vector3(PositionX, PositionY, PositionZ), speed, Hight, FollowPlayer, AttackPlayer, Land)));
                                 break;
                             case "VehiclePlaneTask":
                                 PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "PositionX", 0);
@@ -762,8 +742,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                 AttackPlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "AttackPlayer", false);
                                 bool LandStart = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "LandStart", false);
                                 bool LandEnd = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "Task_List[" + t + "]" + "LandEnd", false);
-                                TaskSegment VehiclePlaneTaskSegment = new TaskSegment(new VehiclePlaneTask(new Vector3(PositionX, PositionY, PositionZ), speed, Hight, FollowPlayer, AttackPlayer, LandStart, LandEnd));
-                                mA.TaskList.Add(VehiclePlaneTaskSegment);
+                                mA.TaskList.Add(new TaskSegment(new VehiclePlaneTask(new Vector3(PositionX, PositionY, PositionZ), speed, Hight, FollowPlayer, AttackPlayer, LandStart, LandEnd)));
                                 break;
                         }
                     }
@@ -1065,32 +1044,27 @@ public partial class Mission_Maker11_10_20171 : Script
                 // added to Obj.
                 for (int n = 0; n < NeededForFollowActorCount; n++)
                 {
-                    int valueWithInxed = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeddedForObjectiveFollowActor[" + n + "]", 0);
-                    mA.NeddedForObjectiveFollowActor.Add(valueWithInxed);
+                    mA.NeddedForObjectiveFollowActor.Add(missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeddedForObjectiveFollowActor[" + n + "]", 0));
                 }
 
                 for (int n = 0; n < NeededForObjectiveHintCount; n++)
                 {
-                    int valueWithInxed = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveHint[" + n + "]", 0);
-                    mA.NeededForObjectiveHint.Add(valueWithInxed);
+                    mA.NeededForObjectiveHint.Add(missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveHint[" + n + "]", 0));
                 }
 
                 for (int n = 0; n < NeededForObjectiveSetPlayerActorCount; n++)
                 {
-                    int valueWithInxed = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveSetPlayerActor[" + n + "]", 0);
-                    mA.NeededForObjectiveSetPlayerActor.Add(valueWithInxed);
+                    mA.NeededForObjectiveSetPlayerActor.Add(missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveSetPlayerActor[" + n + "]", 0));
                 }
 
                 for (int n = 0; n < NeededForObjectiveGoToActorCount; n++)
                 {
-                    int valueWithInxed = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveGoToActor[" + n + "]", 0);
-                    mA.NeededForObjectiveGoToActor.Add(valueWithInxed);
+                    mA.NeededForObjectiveGoToActor.Add(missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveGoToActor[" + n + "]", 0));
                 }
 
                 for (int n = 0; n < NeededForObjectiveCutsceneCount; n++)
                 {
-                    int valueWithInxed = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveCutscene[" + n + "]", 0);
-                    mA.NeededForObjectiveCutscene.Add(valueWithInxed);
+                    mA.NeededForObjectiveCutscene.Add(missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Actors[" + a + "]" + "NeededForObjectiveCutscene[" + n + "]", 0));
                 }
 
                 if (NeededForSetPlayerActorTaskCount > 0)

@@ -63,8 +63,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 // The prompt starts from the objective's current text and allows up to 250
                 // characters. Each '^' is turned into '~', so text typed with '^' is stored with
                 // '~' instead.
-                string objective_text = Game.GetUserInput(objective.Text, 250).Replace("^", "~"); ;
-                objective.Text = objective_text;
+                objective.Text = Game.GetUserInput(objective.Text, 250).Replace("^", "~");
                 // run_it is always true, so this branch is taken exactly when AddAfter is checked.
                 if (AddAfter.Checked == run_it)
                 {

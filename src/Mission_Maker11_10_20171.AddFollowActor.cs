@@ -52,8 +52,7 @@ public partial class Mission_Maker11_10_20171 : Script
                         // The prompt is prefilled with the objective's default text and limited to
                         // 250 characters. Typed '^' becomes '~', the game's text-format marker,
                         // since '~' may be awkward to type in the prompt.
-                        string obj_text = Game.GetUserInput(objective.Text, 250).Replace("^", "~");
-                        objective.Text = obj_text;
+                        objective.Text = Game.GetUserInput(objective.Text, 250).Replace("^", "~");
 
 
                         var blip = World.CreateBlip(Spawn_loc);
@@ -145,8 +144,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             ShiftNeededForObjectiveAllInsert(insertIndex);
 
                             var objective = new Objective("Follow_Actor");
-                            string obj_text = Game.GetUserInput(objective.Text, 250).Replace("^", "~");
-                            objective.Text = obj_text;
+                            objective.Text = Game.GetUserInput(objective.Text, 250).Replace("^", "~");
 
                             var blip = World.CreateBlip(Spawn_loc);
                             blip.Sprite = BlipSprite.Friend;

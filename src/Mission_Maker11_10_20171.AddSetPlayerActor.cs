@@ -29,7 +29,7 @@ public partial class Mission_Maker11_10_20171 : Script
         {
             // This is read before any check. In the insert path it is both the list position the
             // new objective takes and the position used for the shift.
-            int InsertedItem = InsertObjective.IndexToItem(InsertObjective.Index);
+            int insertIndex = InsertObjective.IndexToItem(InsertObjective.Index);
             // An empty list means no start point has been placed yet, so nothing is added and the
             // subtitle below is shown instead. Every objective of this handler therefore comes
             // after at least one existing objective.
@@ -48,13 +48,12 @@ public partial class Mission_Maker11_10_20171 : Script
 
                 if (AddAfter.Checked == false)
                 {
-                    Objective tillage = new Objective("Set_Player_Actor_Objective");
+                    Objective newObjective = new Objective("Set_Player_Actor_Objective");
                     // The prompt is seeded with the objective's default text and capped at 250
                     // characters. Each '^' typed becomes '~', so the user can enter the game's ~
                     // text-formatting codes through the prompt.
-                    String val = Game.GetUserInput(tillage.Text, 250).Replace("^", "~");
-                    tillage.Text = val;
-                    tillage.Text2 = "";
+                    newObjective.Text = Game.GetUserInput(newObjective.Text, 250).Replace("^", "~");
+                    newObjective.Text2 = "";
 
 
                     // The blip and ObjectivePosition both take Spawn_loc. ObjectivePosition is
@@ -63,9 +62,9 @@ public partial class Mission_Maker11_10_20171 : Script
                     blip.Sprite = BlipSprite.ArrowDown;
                     blip.Color = BlipColor.Green;
                     blip.Name = "Set_Player_Actor_Objective";
-                    tillage.ObjectiveBlip = blip;
-                    tillage.ObjectivePosition = Spawn_loc;
-                    objectives.Add(tillage);
+                    newObjective.ObjectiveBlip = blip;
+                    newObjective.ObjectivePosition = Spawn_loc;
+                    objectives.Add(newObjective);
 
                     // The append puts the new objective last, so Count - 1 is its index here and
                     // on line 60.
@@ -234,30 +233,29 @@ public partial class Mission_Maker11_10_20171 : Script
                     // Otherwise the handler ends without adding anything or giving any message.
                     // For example, with 3 objectives, position 2 inserts but position 3 does
                     // nothing.
-                    if (objectives.Count > InsertedItem)
+                    if (objectives.Count > insertIndex)
                     {
                         // The shift runs before the insert, while the list does not yet hold the
                         // new objective.
-                        ShiftNeededForObjectiveAllInsert(InsertedItem);
+                        ShiftNeededForObjectiveAllInsert(insertIndex);
 
-                        Objective tillage = new Objective("Set_Player_Actor_Objective");
-                        String val = Game.GetUserInput(tillage.Text, 250).Replace("^", "~");
-                        tillage.Text = val;
-                        tillage.Text2 = "";
+                        Objective newObjective = new Objective("Set_Player_Actor_Objective");
+                        newObjective.Text = Game.GetUserInput(newObjective.Text, 250).Replace("^", "~");
+                        newObjective.Text2 = "";
                         // Only the insert path sets Hint_Time to 1. The append path keeps the
                         // constructor's value.
-                        tillage.Hint_Time = 1;
+                        newObjective.Hint_Time = 1;
 
                         Blip blip = World.CreateBlip(Spawn_loc);
                         blip.Sprite = BlipSprite.ArrowDown;
                         blip.Color = BlipColor.Green;
                         blip.Name = "Set_Player_Actor_Objective";
-                        tillage.ObjectiveBlip = blip;
-                        tillage.ObjectivePosition = Spawn_loc;
-                        // The objective that was at InsertedItem, and every one after it, moves
-                        // back by one place. With 4 objectives and InsertedItem 1, the new one
+                        newObjective.ObjectiveBlip = blip;
+                        newObjective.ObjectivePosition = Spawn_loc;
+                        // The objective that was at insertIndex, and every one after it, moves
+                        // back by one place. With 4 objectives and insertIndex 1, the new one
                         // becomes index 1 and the old index 1 becomes index 2.
-                        objectives.Insert(InsertedItem, tillage);
+                        objectives.Insert(insertIndex, newObjective);
 
 
                         SetPlayerActorObjectiveMunu.Visible = false;
@@ -265,13 +263,13 @@ public partial class Mission_Maker11_10_20171 : Script
 
                         // The properties menu edits the objective just inserted, at the position
                         // it now holds.
-                        SetPlayerActorObjectiveProperttIndex = InsertedItem;
+                        SetPlayerActorObjectiveProperttIndex = insertIndex;
 
 
 
                         // The insert selector advances by one so it stays on the item that was
                         // there before the insert. SelectedObjective comes from the advanced
-                        // index, not from InsertedItem.
+                        // index, not from insertIndex.
                         InsertObjective.Index++;
                         SelectedObjective = InsertObjective.IndexToItem(InsertObjective.Index);
 

@@ -627,8 +627,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             // The "time" value defaults to 1 when not saved and is passed as the
                             // duration argument of the task.
                             var objectiveStartTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
-                            var t1 = new TaskSegment(new PauseTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new PauseTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime)));
                         }
                         if (msgTaskType == "UseMoblePhone")
                         {
@@ -636,8 +635,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
                             var objectiveTaskPositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionZ", 0);
                             var objectiveStartTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
-                            var t1 = new TaskSegment(new UseMoblePhoneTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new UseMoblePhoneTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime)));
                         }
                         if (msgTaskType == "TalkingTask")
                         {
@@ -645,8 +643,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
                             var objectiveTaskPositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionZ", 0);
                             var objectiveStartTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
-                            var t1 = new TaskSegment(new TalkingTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new TalkingTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime)));
                         }
                         if (msgTaskType == "ScenarioTask")
                         {
@@ -655,8 +652,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveTaskPositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionZ", 0);
                             var objectiveStartTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
                             var scenarioAnim = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]Scenario", "NONE");
-                            var t1 = new TaskSegment(new ScenarioTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime, scenarioAnim));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new ScenarioTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime, scenarioAnim)));
                         }
                         if (msgTaskType == "GestureAnimationTask")
                         {
@@ -669,8 +665,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             // key is missing.
                             if (animName == "") { animName = "gesture_come_here_hard"; }
 
-                            var t1 = new TaskSegment(new GestureAnimationTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime, animName));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new GestureAnimationTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime, animName)));
                         }
                         if (msgTaskType == "BlockNonTemporaryEvents")
                         {
@@ -679,8 +674,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveTaskPositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionZ", 0);
                             var blocked = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]Block", true);
 
-                            var t1 = new TaskSegment(new BlockEventsTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), blocked));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new BlockEventsTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), blocked)));
                         }
                         if (msgTaskType == "HandsUp")
                         {
@@ -690,8 +684,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveTimeMS = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
                             var facePlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]FacePlayer", true);
 
-                            var t1 = new TaskSegment(new HandsUpTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveTimeMS, facePlayer));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new HandsUpTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveTimeMS, facePlayer)));
                         }
                         if (msgTaskType == "AchieveHeading")
                         {
@@ -700,8 +693,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveTaskPositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionZ", 0.00f);
                             var desiredHeding = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]heading", 0.00f);
 
-                            var t1 = new TaskSegment(new AchieveHeadingTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), desiredHeding));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new AchieveHeadingTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), desiredHeding)));
                         }
                         // WalkTo reads its target from Destination keys rather than Position keys,
                         // plus a rotation, speed and a straight-line flag.
@@ -714,8 +706,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var speed = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]Speed", 0.00f);
                             var gotoStraitToCoord = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]GoStraitToCoord", false);
 
-                            var t1 = new TaskSegment(new WalkToTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), targetRotation, speed, gotoStraitToCoord));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new WalkToTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), targetRotation, speed, gotoStraitToCoord)));
                         }
                         // EnterVehicle needs a live vehicle, not just a position. The vehicle is
                         // found by searching every loaded objective's mission_Vehicles for a
@@ -749,8 +740,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                                                 {
                                                     if (objectives[item2].mission_Vehicles[item3].NeededForSetPlayerActor[item4].TaskIndex == taskIndex && objectives[item2].mission_Vehicles[item3].NeededForSetPlayerActor[item4].ObjectiveNumber == i)
                                                     {
-                                                        var t1 = new TaskSegment(new EnterVehicle(new Vector3(targetPositionX, targetPositionY, targetPositionZ), objectives[item2].mission_Vehicles[item3], speed, seatIndex, taskIndex, warp));
-                                                        objective.TaskList.Add(t1);
+                                                        objective.TaskList.Add(new TaskSegment(new EnterVehicle(new Vector3(targetPositionX, targetPositionY, targetPositionZ), objectives[item2].mission_Vehicles[item3], speed, seatIndex, taskIndex, warp)));
                                                     }
                                                 }
                                             }
@@ -782,8 +772,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var avoidPath = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]IgnoreAllPathing", false);
                             var avoidHighWays = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]AvoidHighWays", false);
 
-                            var t1 = new TaskSegment(new Drive(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, stopVehicles, stopActors, evadeVehicle, avoidEmptyVehicles, avoidActors, avoidObjects, stopAtLights, useBlinkers, allowGoingWrongWay, reverse, shortestPath, ignoreRoads, avoidPath, avoidHighWays));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new Drive(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, stopVehicles, stopActors, evadeVehicle, avoidEmptyVehicles, avoidActors, avoidObjects, stopAtLights, useBlinkers, allowGoingWrongWay, reverse, shortestPath, ignoreRoads, avoidPath, avoidHighWays)));
                         }
                         // VehicleFollowActor links to an actor the same way EnterVehicle links to
                         // a vehicle. It searches NeededForSetPlayerActorTask on mission_Actors for
@@ -830,8 +819,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
                             var targetPositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionZ", 0.00f);
 
-                            var t1 = new TaskSegment(new VehicleSubTaskAttackPlayerTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ)));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new VehicleSubTaskAttackPlayerTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ))));
                         }
                         // The type string includes "(Player)", so it must be compared exactly as
                         // saved.
@@ -845,8 +833,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var speed = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]speed", 0.00f);
                             var minDistance = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]minDistance", 10);
 
-                            var t1 = new TaskSegment(new VehicleFollowTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, minDistance));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new VehicleFollowTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, minDistance)));
                         }
                         if (msgTaskType == "VehicleHeliTask")
                         {
@@ -859,8 +846,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var attackPlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]AttackPlayer", false);
                             var land = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]Land", false);
 
-                            var t1 = new TaskSegment(new VehicleHeliTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, hight, followPlayer, attackPlayer, land));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new VehicleHeliTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, hight, followPlayer, attackPlayer, land)));
                         }
                         if (msgTaskType == "VehiclePlaneTask")
                         {
@@ -874,8 +860,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var landStart = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]LandStart", false);
                             var landEnd = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]LandEnd", false);
 
-                            var t1 = new TaskSegment(new VehiclePlaneTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, hight, followPlayer, attackPlayer, landStart, landEnd));
-                            objective.TaskList.Add(t1);
+                            objective.TaskList.Add(new TaskSegment(new VehiclePlaneTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, hight, followPlayer, attackPlayer, landStart, landEnd)));
                         }
                     }
                 }
@@ -1102,8 +1087,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
 
-                Vector3 hackPropPosition = new Vector3(hackPropX, hackPropY, hackPropZ);
-                objective.Hack_Prop_Position = hackPropPosition;
+                objective.Hack_Prop_Position = new Vector3(hackPropX, hackPropY, hackPropZ);
                 objective.Hack_Anim = animation;
                 objective.Hack_Both = bothAnimations;
 
@@ -1128,8 +1112,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Text = text;
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
-                Vector3 hackPropPosition = new Vector3(safeCrackPropX, safeCrackPropY, safeCrackPropZ);
-                objective.SafeCracking_Prop_Position = hackPropPosition;
+                objective.SafeCracking_Prop_Position = new Vector3(safeCrackPropX, safeCrackPropY, safeCrackPropZ);
                 objective.SafeCracking_Prop_Model = safeCrackPropModel;
 
                 objectives.Add(objective);

@@ -37,11 +37,10 @@ public partial class Mission_Maker11_10_20171 : Script
         // every lookup below falls back to its default value, and the type becomes "", which
         // matches no branch.
         missionData = ScriptSettings.Load("scripts//MissionMaker//missions//" + TITLE + "//Objectives.txt");
-        int numObjectives2 = missionData.GetValue<int>("Objectives", "Objectivescount", 0);
-        mission_count = numObjectives2;
+        mission_count = missionData.GetValue<int>("Objectives", "Objectivescount", 0);
         // The key for X uses a lowercase "positionX", while Y and Z use "PositionY" and
         // "PositionZ". The saved file has to use the same casing for each key.
-        Vector3 missionPosition2 = new Vector3
+        Vector3 objectivePosition = new Vector3
         {
             X = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "positionX", 0f),
             Y = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "PositionY", 0f),
@@ -58,10 +57,10 @@ public partial class Mission_Maker11_10_20171 : Script
         int checkpointIconColorB = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "IconColorB", 100);
         int checkpointIconColorA = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "IconColorA", 100);
         int mission_ActorsCount = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "mission_ActorsCount", 0);
-        int mission_Vehicles = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "mission_Vehicles", 0);
+        int mission_VehiclesCount = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "mission_Vehicles", 0);
         int mission_PropsCount = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "mission_PropsCount", 0);
         int mission_Pickup_Props_Count = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "mission_Pickup_Props_Count", 0);
-        int objectivemessages = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "ObjectiveMessages", 0);
+        int objectiveMessagesCount = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "ObjectiveMessages", 0);
 
         // Player_Start resets the world and saves the player's state. Every later objective relies
         // on the relationship groups, the Player_Properties snapshot and the population settings
@@ -123,33 +122,33 @@ public partial class Mission_Maker11_10_20171 : Script
 
             //save player properties to restore at end of mission or rehearsal
 
-            int Player_PropsHash = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 0);
+            int drawable0 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 0);
             // The drawable and texture are read for component slots 0 through 11, and the prop
             // index and texture for prop slots 0 through 2. The constructor below takes them in
             // the same order, so any new slot has to go in the same position in both places.
-            int Player_PropsTexture = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 0);
-            int Player_PropsHash_1 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 1);
-            int Player_PropsTexture_1 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 1);
-            int Player_PropsHash_2 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 2);
-            int Player_PropsTexture_2 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 2);
-            int Player_PropsHash_3 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 3);
-            int Player_PropsTexture_3 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 3);
-            int Player_PropsHash_4 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 4);
-            int Player_PropsTexture_4 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 4);
-            int Player_PropsHash_5 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 5);
-            int Player_PropsTexture_5 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 5);
-            int Player_PropsHash_6 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 6);
-            int Player_PropsTexture_6 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 6);
-            int Player_PropsHash_7 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 7);
-            int Player_PropsTexture_7 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 7);
-            int Player_PropsHash_8 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 8);
-            int Player_PropsTexture_8 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 8);
-            int Player_PropsHash_9 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 9);
-            int Player_PropsTexture_9 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 9);
-            int Player_PropsHash_10 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 10);
-            int Player_PropsTexture_10 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 10);
-            int Player_PropsHash_11 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 11);
-            int Player_PropsTexture_11 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 11);
+            int texture0 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 0);
+            int drawable1 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 1);
+            int texture1 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 1);
+            int drawable2 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 2);
+            int texture2 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 2);
+            int drawable3 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 3);
+            int texture3 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 3);
+            int drawable4 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 4);
+            int texture4 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 4);
+            int drawable5 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 5);
+            int texture5 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 5);
+            int drawable6 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 6);
+            int texture6 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 6);
+            int drawable7 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 7);
+            int texture7 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 7);
+            int drawable8 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 8);
+            int texture8 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 8);
+            int drawable9 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 9);
+            int texture9 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 9);
+            int drawable10 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 10);
+            int texture10 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 10);
+            int drawable11 = Function.Call<int>(Hash.GET_PED_DRAWABLE_VARIATION, Game.Player.Character.Handle, 11);
+            int texture11 = Function.Call<int>(Hash.GET_PED_TEXTURE_VARIATION, Game.Player.Character.Handle, 11);
             int pHat = Function.Call<int>(Hash.GET_PED_PROP_INDEX, Game.Player.Character.Handle, 0);
             int pHatTexture = Function.Call<int>(Hash.GET_PED_PROP_TEXTURE_INDEX, Game.Player.Character.Handle, 0);
             int pGlasses = Function.Call<int>(Hash.GET_PED_PROP_INDEX, Game.Player.Character.Handle, 1);
@@ -157,9 +156,9 @@ public partial class Mission_Maker11_10_20171 : Script
             int pEars = Function.Call<int>(Hash.GET_PED_PROP_INDEX, Game.Player.Character.Handle, 2);
             int pEarsTexture = Function.Call<int>(Hash.GET_PED_PROP_TEXTURE_INDEX, Game.Player.Character.Handle, 2);
 
-            PlayerProperties PlayerProps = new PlayerProperties(Game.Player.Character.Model.Hash, Game.Player.Character.Position, Game.Player.Character.Heading, Player_PropsHash, Player_PropsTexture,
-               Player_PropsHash_1, Player_PropsTexture_1, Player_PropsHash_2, Player_PropsTexture_2, Player_PropsHash_3, Player_PropsTexture_3, Player_PropsHash_4, Player_PropsTexture_4, Player_PropsHash_5, Player_PropsTexture_5, Player_PropsHash_6,
-               Player_PropsTexture_6, Player_PropsHash_7, Player_PropsTexture_7, Player_PropsHash_8, Player_PropsTexture_8, Player_PropsHash_9, Player_PropsTexture_9, Player_PropsHash_10, Player_PropsTexture_10, Player_PropsHash_11, Player_PropsTexture_11,
+            PlayerProperties PlayerProps = new PlayerProperties(Game.Player.Character.Model.Hash, Game.Player.Character.Position, Game.Player.Character.Heading, drawable0, texture0,
+               drawable1, texture1, drawable2, texture2, drawable3, texture3, drawable4, texture4, drawable5, texture5, drawable6,
+               texture6, drawable7, texture7, drawable8, texture8, drawable9, texture9, drawable10, texture10, drawable11, texture11,
                pHat, pHatTexture, pGlasses, pGlassesTexture, pEars, pEarsTexture);
 
             // The held weapon is remembered before the loop, because Select() below changes which
@@ -252,7 +251,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
             // MissionPlayer is created at the start position and made invisible and collision
             // proof, so it can be kept as the objective without getting in the way.
-            MissionPlayer player = new MissionPlayer(modelName, missionPosition2, heading);
+            MissionPlayer player = new MissionPlayer(modelName, objectivePosition, heading);
 
             player.missionPlayer.Alpha = 0;
             player.missionPlayer.IsCollisionProof = true;
@@ -459,13 +458,13 @@ public partial class Mission_Maker11_10_20171 : Script
 
             // With the NO_OFFSET variant, the coordinates are used as the ped's exact position,
             // with no adjustment toward the ground.
-            Function.Call(Hash.SET_ENTITY_COORDS_NO_OFFSET, Game.Player.Character, missionPosition2.X, missionPosition2.Y, missionPosition2.Z, false, false, false);
+            Function.Call(Hash.SET_ENTITY_COORDS_NO_OFFSET, Game.Player.Character, objectivePosition.X, objectivePosition.Y, objectivePosition.Z, false, false, false);
 
             Game.Player.Character.Heading = heading;
             playerModel.MarkAsNoLongerNeeded();
-            Objective current_objective2 = new Objective(player);
+            Objective objective = new Objective(player);
 
-            objectives.Add(current_objective2);
+            objectives.Add(objective);
 
             // Values outside 0 to 5 are saved in MAXIMUM_WANTED_LEVEL, but the switch ignores
             // them, so the game's cap stays unchanged.
@@ -753,7 +752,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
             // Actors, vehicles and props for the Player_Start objective are spawned before the
             // screen fades back in, so they are already in place when the player can see again.
-            AddActorsVehicles(current_objective2, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
 
             if (!DebugMode)
             {
@@ -781,10 +780,10 @@ public partial class Mission_Maker11_10_20171 : Script
             // A Startpoint always uses checkpoint type 45, a fixed size and trigger distance 2.0,
             // with no sound, no wanted loss and no forced stop. The checkpoint and its icon get
             // the same colour, because the icon colour keys are ignored here.
-            Objective current_objective2 = new Objective(new CheckpointPlus(45, Color.FromArgb(checkpointColorA, checkpointColorR, checkpointColorG, checkpointColorB), Color.FromArgb(checkpointColorA, checkpointColorR, checkpointColorG, checkpointColorB), new Vector3(missionPosition2.X, missionPosition2.Y, missionPosition2.Z), 1, 1, 1, 2.0f, 0.0f, 0, false, false, false));
-            objectives.Add(current_objective2);
+            Objective objective = new Objective(new CheckpointPlus(45, Color.FromArgb(checkpointColorA, checkpointColorR, checkpointColorG, checkpointColorB), Color.FromArgb(checkpointColorA, checkpointColorR, checkpointColorG, checkpointColorB), new Vector3(objectivePosition.X, objectivePosition.Y, objectivePosition.Z), 1, 1, 1, 2.0f, 0.0f, 0, false, false, false));
+            objectives.Add(objective);
 
-            AddActorsVehicles(current_objective2, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
 
         }
         if (objectiveType == "Checkpoint")
@@ -808,7 +807,7 @@ public partial class Mission_Maker11_10_20171 : Script
             bool deliver_tow_truck = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "DeliverTowTruck", false);
             bool deliver_vehicle_cargobob = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "DeliverVehicleCargobob", false);
             bool deliver_prop_cargobob = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "DeliverPropCargobob", false);
-            CheckpointPlus checkpoint = new CheckpointPlus(Checkpoint_Type, Color.FromArgb(checkpointColorA, checkpointColorR, checkpointColorG, checkpointColorB), Color.FromArgb(checkpointIconColorA, checkpointIconColorR, checkpointIconColorG, checkpointIconColorB), new Vector3(missionPosition2.X, missionPosition2.Y, missionPosition2.Z), diamiter, minHight, maxHight, triggerDistance, heading, reserved, PlaySound, loseWanted, stopVehicle);
+            CheckpointPlus checkpoint = new CheckpointPlus(Checkpoint_Type, Color.FromArgb(checkpointColorA, checkpointColorR, checkpointColorG, checkpointColorB), Color.FromArgb(checkpointIconColorA, checkpointIconColorR, checkpointIconColorG, checkpointIconColorB), new Vector3(objectivePosition.X, objectivePosition.Y, objectivePosition.Z), diamiter, minHight, maxHight, triggerDistance, heading, reserved, PlaySound, loseWanted, stopVehicle);
             // A checkpoint within 50 units of the player gets a short-range blip, which shows only
             // nearby. Farther ones show on the whole minimap.
             if (World.GetDistance(checkpoint.position, Game.Player.Character.Position) < 50f)
@@ -819,20 +818,20 @@ public partial class Mission_Maker11_10_20171 : Script
             {
                 checkpoint.blip.IsShortRange = false;
             }
-            Objective current_objective2 = new Objective(checkpoint);
-            current_objective2.Text = text;
-            current_objective2.Text2 = text2;
-            current_objective2.Text3 = text3;
-            current_objective2.Failed_Text = failed_text;
-            current_objective2.Show_Text = true;
-            current_objective2.Show_Text2 = true;
-            current_objective2.Show_Text3 = false;
-            current_objective2.DeliverVehicleOnly = deliver_vehicle_only;
-            current_objective2.DeliverTrailor = deliver_trailor;
-            current_objective2.DeliverTowTruck = deliver_tow_truck;
-            current_objective2.DeliverVehicleCargobob = deliver_vehicle_cargobob;
-            current_objective2.DeliverPropCargobob = deliver_prop_cargobob;
-            objectives.Add(current_objective2);
+            Objective objective = new Objective(checkpoint);
+            objective.Text = text;
+            objective.Text2 = text2;
+            objective.Text3 = text3;
+            objective.Failed_Text = failed_text;
+            objective.Show_Text = true;
+            objective.Show_Text2 = true;
+            objective.Show_Text3 = false;
+            objective.DeliverVehicleOnly = deliver_vehicle_only;
+            objective.DeliverTrailor = deliver_trailor;
+            objective.DeliverTowTruck = deliver_tow_truck;
+            objective.DeliverVehicleCargobob = deliver_vehicle_cargobob;
+            objective.DeliverPropCargobob = deliver_prop_cargobob;
+            objectives.Add(objective);
 
             UI.ShowSubtitle(text, 10000);
 
@@ -858,9 +857,9 @@ public partial class Mission_Maker11_10_20171 : Script
                                         // vehicle being added, and its blip made, more than once.
                                         if (!objectives[l].mission_Vehicles[ii].vehicle.IsDead)
                                         {
-                                            if (!current_objective2.Mission_Needed_Vehicles.Contains(objectives[l].mission_Vehicles[ii]))
+                                            if (!objective.Mission_Needed_Vehicles.Contains(objectives[l].mission_Vehicles[ii]))
                                             {
-                                                current_objective2.Mission_Needed_Vehicles.Add(objectives[l].mission_Vehicles[ii]);
+                                                objective.Mission_Needed_Vehicles.Add(objectives[l].mission_Vehicles[ii]);
                                                 objectives[l].mission_Vehicles[ii].vehicle.AddBlip();
                                                 objectives[l].mission_Vehicles[ii].vehicle.CurrentBlip.Color = BlipColor.Blue;
 
@@ -877,7 +876,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 }
             }
             //attach prop when delivering with cargobob
-            if (current_objective2.DeliverPropCargobob)
+            if (objective.DeliverPropCargobob)
             {
                 if (objectives.Count > 0)
                 {
@@ -900,7 +899,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                             objectives[l].mission_Props[ii].prop.CurrentBlip.Scale = 1.5f;
                                             objectives[l].mission_Props[ii].prop.CurrentBlip.Color = BlipColor.Blue;
 
-                                            current_objective2.PropObjectiveProps.Add(prop);
+                                            objective.PropObjectiveProps.Add(prop);
                                         }
                                     }
                                 }
@@ -915,7 +914,7 @@ public partial class Mission_Maker11_10_20171 : Script
             // AddActorsVehicles runs last, so the entities this objective spawns are not yet in
             // the scans above. An objective can only pick up vehicles and props created by earlier
             // objectives.
-            AddActorsVehicles(current_objective2, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Kill_Actors")
         {
@@ -932,7 +931,7 @@ public partial class Mission_Maker11_10_20171 : Script
             Objective objective = new Objective("Kill_Actors");
             objective.Text = text;
             objective.Text2 = text2;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
             objective.KillAll1 = KillAll1;
             objective.KillAll2 = KillAll2;
             objective.Kill_Actors_Add_Blips = kill_actors_add_blips;
@@ -1061,7 +1060,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 }
             }
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "GoTo_Actor")
         {
@@ -1113,7 +1112,7 @@ public partial class Mission_Maker11_10_20171 : Script
             }
             UI.ShowSubtitle(text, 10000);
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Enter_Vehicle")
         {
@@ -1169,7 +1168,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 }
             }
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Destroy_Vehicle")
         {
@@ -1219,7 +1218,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 }
             }
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Leave_Area")
         {
@@ -1232,7 +1231,7 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Leave_Area_Distance = leave_area_distance;
             objective.Leave_Area_Use_Objective_Position = leave_area_usingobjectiveposition;
 
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
             // When the objective's own position is not used, the area to leave is centred wherever
             // the player stands at the moment this objective is built.
@@ -1245,7 +1244,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
             objectives.Add(objective);
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Timed_Section")
         {
@@ -1312,11 +1311,11 @@ public partial class Mission_Maker11_10_20171 : Script
 
 
 
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
             objectives.Add(objective);
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
 
 
         }
@@ -1324,7 +1323,7 @@ public partial class Mission_Maker11_10_20171 : Script
         {
             Objective objective = new Objective("Door_Control");
 
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
             objectives.Add(objective);
 
             int doorCount = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "DoorCount", 0);
@@ -1423,7 +1422,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
 
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Hack_Objective")
         {
@@ -1440,13 +1439,13 @@ public partial class Mission_Maker11_10_20171 : Script
 
             Objective objective = new Objective("Hack_Objective");
 
-            Blip blip = World.CreateBlip(missionPosition2);
+            Blip blip = World.CreateBlip(objectivePosition);
             blip.Color = BlipColor.Yellow;
             blip.Name = "Hacking";
 
             objective.Text = text;
             objective.ObjectiveBlip = blip;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
             objective.Hack_Prop_Position = propPosition;
 
             objective.Hack_Anim = anim;
@@ -1458,7 +1457,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
             objectives.Add(objective);
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Safe_Cracking_Objective")
         {
@@ -1476,13 +1475,13 @@ public partial class Mission_Maker11_10_20171 : Script
 
             Objective objective = new Objective("Safe_Cracking_Objective");
 
-            Blip blip = World.CreateBlip(missionPosition2);
+            Blip blip = World.CreateBlip(objectivePosition);
             blip.Color = BlipColor.Green;
             blip.Name = "Safe Cracking";
 
             objective.Text = text;
             objective.ObjectiveBlip = blip;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
             objective.SafeCracking_Prop_Position = propPosition;
             objective.SafeCracking_Prop_Model = prop;
 
@@ -1494,7 +1493,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
             objectives.Add(objective);
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Random_Spawn_Objective")
         {
@@ -1548,7 +1547,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 RandomSpawnThread.RandomSpawnInstance.EndRandomSpawn();
             }
 
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
             objective.Random_Actors_Vehicle_Model_Name = Random_Actors_Vehicle_Model_Name;
             objective.Random_Actors_Vehicle_Primary_Color = Random_Actors_Vehicle_Primary_Color;
             objective.Random_Actors_Vehicle_Secondary_Color = Random_Actors_Vehicle_Secondary_Color;
@@ -1566,13 +1565,13 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Random_Actors_Spawn_Actors_In_Vehicle_Plane = Random_Actors_Spawn_Actors_In_Vehicle_Plane;
             objectives.Add(objective);
 
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
 
         }
         if (objectiveType == "Prop_Objective")
         {
             Objective objective = new Objective("Prop_Objective");
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
             objectives.Add(objective);
 
@@ -1609,7 +1608,7 @@ public partial class Mission_Maker11_10_20171 : Script
             UI.ShowSubtitle(text, 10000);
             // Unlike the other types, this one calls AddActorsVehicles before scanning for props.
             // Props created by this same objective can therefore be collected here too.
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
             //add propobjectiveprops attached to mission prop 
             if (objectives.Count > 0)
             {
@@ -1656,7 +1655,7 @@ public partial class Mission_Maker11_10_20171 : Script
         if (objectiveType == "Collect_Pickup")
         {
             Objective objective = new Objective("Collect_Pickup");
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
             objectives.Add(objective);
 
@@ -1668,7 +1667,7 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Text2 = text2;
 
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
             //add propobjectiveprops attached to mission prop 
             if (objectives.Count > 0)
             {
@@ -1741,7 +1740,7 @@ public partial class Mission_Maker11_10_20171 : Script
             objectives.Add(objective);
 
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Hint_Objective")
         {
@@ -1761,7 +1760,7 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Hint_Use_Position = Hint_Use_Position;
             objective.Hint_Use_Actor = Hint_Use_Actor;
             objective.Hint_Use_Vehicle = Hint_Use_Vehicle;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
 
             objectives.Add(objective);
@@ -1832,7 +1831,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 }
             }
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Set_Player_Actor_Objective")
         {
@@ -1882,7 +1881,7 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Task_Scenario = Task_Scenario;
             objective.Task_TalkingAnimation = Task_TalkingAnimation;
             objective.Task_Time = Task_Time;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
             int TaskListCount = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "TaskListCount", 0);
             // The objective is added before its task list is built, so Count - 1 is this
@@ -1906,8 +1905,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             float Task_Pause_Float_Z = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "PositionZ", 0f);
                             int Task_Pause_Time = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "time", 1);
 
-                            TaskSegment Task_Pause_Segment = new TaskSegment(new PauseTask(new Vector3(Task_Pause_Float_X, Task_Pause_Float_Y, Task_Pause_Float_Z), Task_Pause_Time));
-                            objective.TaskList.Add(Task_Pause_Segment);
+                            objective.TaskList.Add(new TaskSegment(new PauseTask(new Vector3(Task_Pause_Float_X, Task_Pause_Float_Y, Task_Pause_Float_Z), Task_Pause_Time)));
                             break;
 
                         case "UseMoblePhone":
@@ -1916,8 +1914,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             float Task_UseMoblePhone_Float_Z = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "PositionZ", 0f);
                             int Task_UseMoblePhone_Time = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "time", 1);
 
-                            TaskSegment Task_UseMoblePhone_Segment = new TaskSegment(new UseMoblePhoneTask(new Vector3(Task_UseMoblePhone_Float_X, Task_UseMoblePhone_Float_Y, Task_UseMoblePhone_Float_Z), Task_UseMoblePhone_Time));
-                            objective.TaskList.Add(Task_UseMoblePhone_Segment);
+                            objective.TaskList.Add(new TaskSegment(new UseMoblePhoneTask(new Vector3(Task_UseMoblePhone_Float_X, Task_UseMoblePhone_Float_Y, Task_UseMoblePhone_Float_Z), Task_UseMoblePhone_Time)));
                             break;
 
                         case "ScenarioTask":
@@ -1927,8 +1924,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             int Task_ScenarioTask_Time = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "time", 1);
                             string Task_ScenarioTask_Scenario = missionData.GetValue<string>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "Scenario", "NONE");
 
-                            TaskSegment Task_ScenarioTask_Segment = new TaskSegment(new ScenarioTask(new Vector3(Task_ScenarioTask_Float_X, Task_ScenarioTask_Float_Y, Task_ScenarioTask_Float_Z), Task_ScenarioTask_Time, Task_ScenarioTask_Scenario));
-                            objective.TaskList.Add(Task_ScenarioTask_Segment);
+                            objective.TaskList.Add(new TaskSegment(new ScenarioTask(new Vector3(Task_ScenarioTask_Float_X, Task_ScenarioTask_Float_Y, Task_ScenarioTask_Float_Z), Task_ScenarioTask_Time, Task_ScenarioTask_Scenario)));
                             break;
 
                         case "TalkingTask":
@@ -1938,8 +1934,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             int Task_TalkingTask_Time = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "time", 1);
 
 
-                            TaskSegment Task_TalkingTask_Segment = new TaskSegment(new TalkingTask(new Vector3(Task_TalkingTask_Float_X, Task_TalkingTask_Float_Y, Task_TalkingTask_Float_Z), Task_TalkingTask_Time));
-                            objective.TaskList.Add(Task_TalkingTask_Segment);
+                            objective.TaskList.Add(new TaskSegment(new TalkingTask(new Vector3(Task_TalkingTask_Float_X, Task_TalkingTask_Float_Y, Task_TalkingTask_Float_Z), Task_TalkingTask_Time)));
                             break;
                         case "GestureAnimationTask":
                             float Task_GestureAnimTask_Float_X = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "PositionX", 0f);
@@ -1950,8 +1945,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             if (Task_GestureAnimTask_Anim == "")
                             { Task_GestureAnimTask_Anim = "gesture_come_here_hard"; }
 
-                            TaskSegment Task_GestureAnimTask_Segment = new TaskSegment(new GestureAnimationTask(new Vector3(Task_GestureAnimTask_Float_X, Task_GestureAnimTask_Float_Y, Task_GestureAnimTask_Float_Z), Task_GestureAnimTask_Time, Task_GestureAnimTask_Anim));
-                            objective.TaskList.Add(Task_GestureAnimTask_Segment);
+                            objective.TaskList.Add(new TaskSegment(new GestureAnimationTask(new Vector3(Task_GestureAnimTask_Float_X, Task_GestureAnimTask_Float_Y, Task_GestureAnimTask_Float_Z), Task_GestureAnimTask_Time, Task_GestureAnimTask_Anim)));
                             break;
 
                         case "BlockNonTemporaryEvents":
@@ -1961,8 +1955,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             bool Task_BlockNonTemporaryEvents_Block = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "Block", true);
 
 
-                            TaskSegment Task_BlockNonTemporaryEvents_Segment = new TaskSegment(new BlockEventsTask(new Vector3(Task_BlockNonTemporaryEvents_Float_X, Task_BlockNonTemporaryEvents_Float_Y, Task_BlockNonTemporaryEvents_Float_Z), Task_BlockNonTemporaryEvents_Block));
-                            objective.TaskList.Add(Task_BlockNonTemporaryEvents_Segment);
+                            objective.TaskList.Add(new TaskSegment(new BlockEventsTask(new Vector3(Task_BlockNonTemporaryEvents_Float_X, Task_BlockNonTemporaryEvents_Float_Y, Task_BlockNonTemporaryEvents_Float_Z), Task_BlockNonTemporaryEvents_Block)));
                             break;
 
                         case "HandsUp":
@@ -1973,8 +1966,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             bool Task_HandsUp_FacePlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "FacePlayer", true);
 
 
-                            TaskSegment Task_HandsUp_Segment = new TaskSegment(new HandsUpTask(new Vector3(Task_HandsUp_Float_X, Task_HandsUp_Float_Y, Task_HandsUp_Float_Z), Task_HandsUp_time, Task_HandsUp_FacePlayer));
-                            objective.TaskList.Add(Task_HandsUp_Segment);
+                            objective.TaskList.Add(new TaskSegment(new HandsUpTask(new Vector3(Task_HandsUp_Float_X, Task_HandsUp_Float_Y, Task_HandsUp_Float_Z), Task_HandsUp_time, Task_HandsUp_FacePlayer)));
                             break;
 
                         case "AchieveHeading":
@@ -1984,8 +1976,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             float Task_AchieveHeading_heading = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "heading", 0f);
 
 
-                            TaskSegment Task_AchieveHeading_Segment = new TaskSegment(new AchieveHeadingTask(new Vector3(Task_AchieveHeading_Float_X, Task_AchieveHeading_Float_Y, Task_AchieveHeading_Float_Z), Task_AchieveHeading_heading));
-                            objective.TaskList.Add(Task_AchieveHeading_Segment);
+                            objective.TaskList.Add(new TaskSegment(new AchieveHeadingTask(new Vector3(Task_AchieveHeading_Float_X, Task_AchieveHeading_Float_Y, Task_AchieveHeading_Float_Z), Task_AchieveHeading_heading)));
                             break;
 
                         case "WalkTo":
@@ -1997,8 +1988,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             bool Task_WalkTo_GoStraitToCoord = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "GoStraitToCoord", false);
 
 
-                            TaskSegment Task_WalkTo_Segment = new TaskSegment(new WalkToTask(new Vector3(Task_WalkTo_DestinationX, Task_WalkTo_DestinationY, Task_WalkTo_DestinationZ), Task_WalkTo_Rotation, Task_WalkTo_Speed, Task_WalkTo_GoStraitToCoord));
-                            objective.TaskList.Add(Task_WalkTo_Segment);
+                            objective.TaskList.Add(new TaskSegment(new WalkToTask(new Vector3(Task_WalkTo_DestinationX, Task_WalkTo_DestinationY, Task_WalkTo_DestinationZ), Task_WalkTo_Rotation, Task_WalkTo_Speed, Task_WalkTo_GoStraitToCoord)));
                             break;
 
                         case "EnterVehicle":
@@ -2029,8 +2019,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                                     // order of the scan.
                                                     if (objectives[l].mission_Vehicles[ii].NeededForSetPlayerActor[j].TaskIndex == Task_EnterVehicle_TaskIndex && objectives[l].mission_Vehicles[ii].NeededForSetPlayerActor[j].ObjectiveNumber == mission_flow)
                                                     {
-                                                        TaskSegment Task_EnterVehicle_Segment = new TaskSegment(new EnterVehicle(new Vector3(Task_EnterVehicle_Float_X, Task_EnterVehicle_Float_Y, Task_EnterVehicle_Float_Z), objectives[l].mission_Vehicles[ii], Task_EnterVehicle_PreSpeed, Task_EnterVehicle_SeatIndex, Task_EnterVehicle_TaskIndex, Task_EnterVehicle_Warp));
-                                                        objective.TaskList.Add(Task_EnterVehicle_Segment);
+                                                        objective.TaskList.Add(new TaskSegment(new EnterVehicle(new Vector3(Task_EnterVehicle_Float_X, Task_EnterVehicle_Float_Y, Task_EnterVehicle_Float_Z), objectives[l].mission_Vehicles[ii], Task_EnterVehicle_PreSpeed, Task_EnterVehicle_SeatIndex, Task_EnterVehicle_TaskIndex, Task_EnterVehicle_Warp)));
                                                     }
 
 
@@ -2066,8 +2055,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             bool Task_Drive_IgnoreRoads = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "IgnoreRoads", false);
                             bool Task_Drive_IgnoreAllPathing = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "IgnoreAllPathing", false);
                             bool Task_Drive_AvoidHighWays = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "AvoidHighWays", false);
-                            TaskSegment Task_Drive_Segment = new TaskSegment(new Drive(new Vector3(Task_Drive_PositionX, Task_Drive_PositionY, Task_Drive_PositionZ), Task_Drive_Speed, Task_Drive_StopBeforeVehicles, Task_Drive_StopBeforeActors, Task_Drive_AvoidVehicles, Task_Drive_AvoidEmptyVehicles, Task_Drive_AvoidActors, Task_Drive_AvoidObjects, Task_Drive_StopAtLights, Task_Drive_UseBlinkers, Task_Drive_AllowGoingWrongWay, Task_Drive_Reverse, Task_Drive_TakeShortestPath, Task_Drive_IgnoreRoads, Task_Drive_IgnoreAllPathing, Task_Drive_AvoidHighWays));
-                            objective.TaskList.Add(Task_Drive_Segment);
+                            objective.TaskList.Add(new TaskSegment(new Drive(new Vector3(Task_Drive_PositionX, Task_Drive_PositionY, Task_Drive_PositionZ), Task_Drive_Speed, Task_Drive_StopBeforeVehicles, Task_Drive_StopBeforeActors, Task_Drive_AvoidVehicles, Task_Drive_AvoidEmptyVehicles, Task_Drive_AvoidActors, Task_Drive_AvoidObjects, Task_Drive_StopAtLights, Task_Drive_UseBlinkers, Task_Drive_AllowGoingWrongWay, Task_Drive_Reverse, Task_Drive_TakeShortestPath, Task_Drive_IgnoreRoads, Task_Drive_IgnoreAllPathing, Task_Drive_AvoidHighWays)));
                             break;
                         case "VehicleFollowActor":
 
@@ -2093,8 +2081,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                                 {
                                                     if (objectives[l].mission_Actors[ii].NeededForSetPlayerActorTask[j].TaskIndex == Task_VehicleFollowActor_TaskIndex && objectives[l].mission_Actors[ii].NeededForSetPlayerActorTask[j].ObjectiveNumber == mission_flow)
                                                     {
-                                                        TaskSegment Task_VehicleFollowActor_Segment = new TaskSegment(new VehicleFollowActor(new Vector3(Task_VehicleFollowActor_PositionX, Task_VehicleFollowActor_PositionY, Task_VehicleFollowActor_PositionZ), objectives[l].mission_Actors[ii], Task_VehicleFollowActor_minDistance, Task_VehicleFollowActor_TaskIndex, Task_VehicleFollowActor_speed));
-                                                        objective.TaskList.Add(Task_VehicleFollowActor_Segment);
+                                                        objective.TaskList.Add(new TaskSegment(new VehicleFollowActor(new Vector3(Task_VehicleFollowActor_PositionX, Task_VehicleFollowActor_PositionY, Task_VehicleFollowActor_PositionZ), objectives[l].mission_Actors[ii], Task_VehicleFollowActor_minDistance, Task_VehicleFollowActor_TaskIndex, Task_VehicleFollowActor_speed)));
                                                     }
                                                 }
                                             }
@@ -2110,8 +2097,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             float Task_VehicleSubTaskAttackPlayerTask_PositionY = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "PositionY", 0f);
                             float Task_VehicleSubTaskAttackPlayerTask_PositionZ = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "PositionZ", 0f);
 
-                            TaskSegment Task_VehicleSubTaskAttackPlayerTask_Segment = new TaskSegment(new VehicleSubTaskAttackPlayerTask(new Vector3(Task_VehicleSubTaskAttackPlayerTask_PositionX, Task_VehicleSubTaskAttackPlayerTask_PositionY, Task_VehicleSubTaskAttackPlayerTask_PositionZ)));
-                            objective.TaskList.Add(Task_VehicleSubTaskAttackPlayerTask_Segment);
+                            objective.TaskList.Add(new TaskSegment(new VehicleSubTaskAttackPlayerTask(new Vector3(Task_VehicleSubTaskAttackPlayerTask_PositionX, Task_VehicleSubTaskAttackPlayerTask_PositionY, Task_VehicleSubTaskAttackPlayerTask_PositionZ))));
                             break;
                         case "VehicleFollow(Player)":
 
@@ -2121,8 +2107,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             float Task_VehicleFollow_speed = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "speed", 0f);
                             int Task_VehicleFollow_minDistance = missionData.GetValue<int>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "minDistance", 10);
 
-                            TaskSegment Task_VehicleFollow_Segment = new TaskSegment(new VehicleFollowTask(new Vector3(Task_VehicleFollow_PositionX, Task_VehicleFollow_PositionY, Task_VehicleFollow_PositionZ), Task_VehicleFollow_speed, Task_VehicleFollow_minDistance));
-                            objective.TaskList.Add(Task_VehicleFollow_Segment);
+                            objective.TaskList.Add(new TaskSegment(new VehicleFollowTask(new Vector3(Task_VehicleFollow_PositionX, Task_VehicleFollow_PositionY, Task_VehicleFollow_PositionZ), Task_VehicleFollow_speed, Task_VehicleFollow_minDistance)));
                             break;
                         case "VehicleHeliTask":
                             float Task_VehicleHeli_PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "PositionX", 0f);
@@ -2134,8 +2119,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             bool Task_VehicleHeli_AttackPlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "AttackPlayer", false);
                             bool Task_VehicleHeli_Land = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "Land", false);
 
-                            TaskSegment Task_VehicleHeli_Segment = new TaskSegment(new VehicleHeliTask(new Vector3(Task_VehicleHeli_PositionX, Task_VehicleHeli_PositionY, Task_VehicleHeli_PositionZ), Task_VehicleHeli_speed, Task_VehicleHeli_Hight, Task_VehicleHeli_FollowPlayer, Task_VehicleHeli_AttackPlayer, Task_VehicleHeli_Land));
-                            objective.TaskList.Add(Task_VehicleHeli_Segment);
+                            objective.TaskList.Add(new TaskSegment(new VehicleHeliTask(new Vector3(Task_VehicleHeli_PositionX, Task_VehicleHeli_PositionY, Task_VehicleHeli_PositionZ), Task_VehicleHeli_speed, Task_VehicleHeli_Hight, Task_VehicleHeli_FollowPlayer, Task_VehicleHeli_AttackPlayer, Task_VehicleHeli_Land)));
                             break;
                         case "VehiclePlaneTask":
                             float Task_VehiclePlane_PositionX = missionData.GetValue<float>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "PositionX", 0f);
@@ -2153,8 +2137,7 @@ public partial class Mission_Maker11_10_20171 : Script
                             bool Task_VehiclePlane_LandStart = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "LandStart", false);
                             bool Task_VehiclePlane_LandEnd = missionData.GetValue<bool>("Objectives", "Objectives[" + mission_flow + "]" + "Task_List[" + i + "]" + "LandEnd", false);
 
-                            TaskSegment Task_VehiclePlane_Segment = new TaskSegment(new VehiclePlaneTask(new Vector3(Task_VehiclePlane_PositionX, Task_VehiclePlane_PositionY, Task_VehiclePlane_PositionZ), Task_VehiclePlane_speed, Task_VehiclePlane_Hight, Task_VehiclePlane_FollowPlayer, Task_VehiclePlane_AttackPlayer, Task_VehiclePlane_LandStart, Task_VehiclePlane_LandEnd));
-                            objective.TaskList.Add(Task_VehiclePlane_Segment);
+                            objective.TaskList.Add(new TaskSegment(new VehiclePlaneTask(new Vector3(Task_VehiclePlane_PositionX, Task_VehiclePlane_PositionY, Task_VehiclePlane_PositionZ), Task_VehiclePlane_speed, Task_VehiclePlane_Hight, Task_VehiclePlane_FollowPlayer, Task_VehiclePlane_AttackPlayer, Task_VehiclePlane_LandStart, Task_VehiclePlane_LandEnd)));
                             break;
                     }
                 }
@@ -2391,7 +2374,7 @@ public partial class Mission_Maker11_10_20171 : Script
             }
 
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
 
         }
         if (objectiveType == "Cutscenes_Objective")
@@ -2442,7 +2425,7 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Cutscenes_Follow_Distancee = cutscenes_Follow_Distancee;
             objective.Cutscenes_Follow_Hieght = cutscenes_Follow_Hieght;
             objective.Cutscenes_Follow_Angle = cutscenes_Follow_Angle;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
 
             objectives.Add(objective);
@@ -2465,7 +2448,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 // The new camera copies the rotation of the camera rendering now, so the view
                 // starts from the same rotation, and PointAt then turns it to the target.
                 Camera mainCamera = Function.Call<Camera>(Hash.GET_RENDERING_CAM);
-                Vector3 cameraLocation = missionPosition2;
+                Vector3 cameraLocation = objectivePosition;
                 cameraLocation.Z += cutscenes_Follow_Hieght;
                 float fromDistance = cutscenes_Follow_Distancee;
                 float angle = 0;
@@ -2484,7 +2467,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
                 startingCamera.Shake(cutscenes_Shake, cutscenes_Amplitude);
 
-                startingCamera.PointAt(missionPosition2);
+                startingCamera.PointAt(objectivePosition);
 
                 // A transition time of 0 switches to the script camera at once. A nonzero time is
                 // given in seconds and blends over time × 1000 ms.
@@ -2507,7 +2490,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 Camera mainCamera = Function.Call<Camera>(Hash.GET_RENDERING_CAM);
                 // Point-at-player still places the camera around the objective position, not
                 // around the player, so only the aim follows the player.
-                Vector3 cameraLocation = missionPosition2;
+                Vector3 cameraLocation = objectivePosition;
                 cameraLocation.Z += cutscenes_Follow_Hieght;
                 float fromDistance = cutscenes_Follow_Distancee;
                 float angle = 0;
@@ -2540,20 +2523,20 @@ public partial class Mission_Maker11_10_20171 : Script
             {
                 // Each matching actor creates and activates its own camera, so the last one
                 // created is the one shown.
-                foreach (var objective2 in objectives)
+                foreach (var ownerObjective in objectives)
                 {
-                    if (objective2.mission_Actors.Count > 0)
+                    if (ownerObjective.mission_Actors.Count > 0)
                     {
-                        for (int i = 0; i < objective2.mission_Actors.Count; i++)
+                        for (int i = 0; i < ownerObjective.mission_Actors.Count; i++)
                         {
-                            if (objective2.mission_Actors[i].NeededForObjectiveCutscene.Count > 0)
+                            if (ownerObjective.mission_Actors[i].NeededForObjectiveCutscene.Count > 0)
                             {
-                                for (int j = 0; j < objective2.mission_Actors[i].NeededForObjectiveCutscene.Count; j++)
+                                for (int j = 0; j < ownerObjective.mission_Actors[i].NeededForObjectiveCutscene.Count; j++)
                                 {
-                                    if (objective2.mission_Actors[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
+                                    if (ownerObjective.mission_Actors[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
                                     {
                                         Camera mainCamera = Function.Call<Camera>(Hash.GET_RENDERING_CAM);
-                                        Vector3 cameraLocation = missionPosition2;
+                                        Vector3 cameraLocation = objectivePosition;
                                         cameraLocation.Z += cutscenes_Follow_Hieght;
                                         float fromDistance = cutscenes_Follow_Distancee;
                                         float angle = 0;
@@ -2568,7 +2551,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
                                         startingCamera.Shake(cutscenes_Shake, cutscenes_Amplitude);
 
-                                        startingCamera.PointAt(objective2.mission_Actors[i].actor);
+                                        startingCamera.PointAt(ownerObjective.mission_Actors[i].actor);
 
                                         if (cutscenes_Trans_Time == 0)
                                         {
@@ -2589,20 +2572,20 @@ public partial class Mission_Maker11_10_20171 : Script
             }
             if (cutscenes_Point_At_Vehicle)
             {
-                foreach (var objective2 in objectives)
+                foreach (var ownerObjective in objectives)
                 {
-                    if (objective2.mission_Vehicles.Count > 0)
+                    if (ownerObjective.mission_Vehicles.Count > 0)
                     {
-                        for (int i = 0; i < objective2.mission_Vehicles.Count; i++)
+                        for (int i = 0; i < ownerObjective.mission_Vehicles.Count; i++)
                         {
-                            if (objective2.mission_Vehicles[i].NeededForObjectiveCutscene.Count > 0)
+                            if (ownerObjective.mission_Vehicles[i].NeededForObjectiveCutscene.Count > 0)
                             {
-                                for (int j = 0; j < objective2.mission_Vehicles[i].NeededForObjectiveCutscene.Count; j++)
+                                for (int j = 0; j < ownerObjective.mission_Vehicles[i].NeededForObjectiveCutscene.Count; j++)
                                 {
-                                    if (objective2.mission_Vehicles[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
+                                    if (ownerObjective.mission_Vehicles[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
                                     {
                                         Camera mainCamera = Function.Call<Camera>(Hash.GET_RENDERING_CAM);
-                                        Vector3 cameraLocation = missionPosition2;
+                                        Vector3 cameraLocation = objectivePosition;
                                         cameraLocation.Z += cutscenes_Follow_Hieght;
                                         float fromDistance = cutscenes_Follow_Distancee;
                                         float angle = 0;
@@ -2617,7 +2600,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
                                         startingCamera.Shake(cutscenes_Shake, cutscenes_Amplitude);
 
-                                        startingCamera.PointAt(objective2.mission_Vehicles[i].vehicle);
+                                        startingCamera.PointAt(ownerObjective.mission_Vehicles[i].vehicle);
 
                                         if (cutscenes_Trans_Time == 0)
                                         {
@@ -2674,20 +2657,20 @@ public partial class Mission_Maker11_10_20171 : Script
             }
             if (cutscenes_Follow_Actor)
             {
-                foreach (var objective2 in objectives)
+                foreach (var ownerObjective in objectives)
                 {
-                    if (objective2.mission_Actors.Count > 0)
+                    if (ownerObjective.mission_Actors.Count > 0)
                     {
-                        for (int i = 0; i < objective2.mission_Actors.Count; i++)
+                        for (int i = 0; i < ownerObjective.mission_Actors.Count; i++)
                         {
-                            if (objective2.mission_Actors[i].NeededForObjectiveCutscene.Count > 0)
+                            if (ownerObjective.mission_Actors[i].NeededForObjectiveCutscene.Count > 0)
                             {
-                                for (int j = 0; j < objective2.mission_Actors[i].NeededForObjectiveCutscene.Count; j++)
+                                for (int j = 0; j < ownerObjective.mission_Actors[i].NeededForObjectiveCutscene.Count; j++)
                                 {
-                                    if (objective2.mission_Actors[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
+                                    if (ownerObjective.mission_Actors[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
                                     {
                                         Camera mainCamera = Function.Call<Camera>(Hash.GET_RENDERING_CAM);
-                                        Vector3 cameraLocation = objective2.mission_Actors[i].actor.Position;
+                                        Vector3 cameraLocation = ownerObjective.mission_Actors[i].actor.Position;
                                         cameraLocation.Z += cutscenes_Follow_Hieght;
                                         float fromDistance = cutscenes_Follow_Distancee;
                                         float angle = 0;
@@ -2702,11 +2685,11 @@ public partial class Mission_Maker11_10_20171 : Script
 
                                         startingCamera.Shake(cutscenes_Shake, cutscenes_Amplitude);
 
-                                        startingCamera.PointAt(objective2.mission_Actors[i].actor);
+                                        startingCamera.PointAt(ownerObjective.mission_Actors[i].actor);
 
-                                        Vector3 cameraOffset = new Vector3(x, y, cameraLocation.Z) - objective2.mission_Actors[i].actor.Position;
+                                        Vector3 cameraOffset = new Vector3(x, y, cameraLocation.Z) - ownerObjective.mission_Actors[i].actor.Position;
 
-                                        startingCamera.AttachTo(objective2.mission_Actors[i].actor, 0, cameraOffset);
+                                        startingCamera.AttachTo(ownerObjective.mission_Actors[i].actor, 0, cameraOffset);
 
                                         if (cutscenes_Trans_Time == 0)
                                         {
@@ -2727,20 +2710,20 @@ public partial class Mission_Maker11_10_20171 : Script
             }
             if (cutscenes_Follow_Vehicle)
             {
-                foreach (var objective2 in objectives)
+                foreach (var ownerObjective in objectives)
                 {
-                    if (objective2.mission_Vehicles.Count > 0)
+                    if (ownerObjective.mission_Vehicles.Count > 0)
                     {
-                        for (int i = 0; i < objective2.mission_Vehicles.Count; i++)
+                        for (int i = 0; i < ownerObjective.mission_Vehicles.Count; i++)
                         {
-                            if (objective2.mission_Vehicles[i].NeededForObjectiveCutscene.Count > 0)
+                            if (ownerObjective.mission_Vehicles[i].NeededForObjectiveCutscene.Count > 0)
                             {
-                                for (int j = 0; j < objective2.mission_Vehicles[i].NeededForObjectiveCutscene.Count; j++)
+                                for (int j = 0; j < ownerObjective.mission_Vehicles[i].NeededForObjectiveCutscene.Count; j++)
                                 {
-                                    if (objective2.mission_Vehicles[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
+                                    if (ownerObjective.mission_Vehicles[i].NeededForObjectiveCutscene[j] == objectives.Count - 1)
                                     {
                                         Camera mainCamera = Function.Call<Camera>(Hash.GET_RENDERING_CAM);
-                                        Vector3 cameraLocation = objective2.mission_Vehicles[i].vehicle.Position;
+                                        Vector3 cameraLocation = ownerObjective.mission_Vehicles[i].vehicle.Position;
                                         cameraLocation.Z += cutscenes_Follow_Hieght;
                                         float fromDistance = cutscenes_Follow_Distancee;
                                         float angle = 0;
@@ -2755,11 +2738,11 @@ public partial class Mission_Maker11_10_20171 : Script
 
                                         startingCamera.Shake(cutscenes_Shake, cutscenes_Amplitude);
 
-                                        startingCamera.PointAt(objective2.mission_Vehicles[i].vehicle);
+                                        startingCamera.PointAt(ownerObjective.mission_Vehicles[i].vehicle);
 
-                                        Vector3 cameraOffset = new Vector3(x, y, cameraLocation.Z) - objective2.mission_Vehicles[i].vehicle.Position;
+                                        Vector3 cameraOffset = new Vector3(x, y, cameraLocation.Z) - ownerObjective.mission_Vehicles[i].vehicle.Position;
 
-                                        startingCamera.AttachTo(objective2.mission_Vehicles[i].vehicle, cameraOffset);
+                                        startingCamera.AttachTo(ownerObjective.mission_Vehicles[i].vehicle, cameraOffset);
 
                                         if (cutscenes_Trans_Time == 0)
                                         {
@@ -2791,7 +2774,7 @@ public partial class Mission_Maker11_10_20171 : Script
             }
 
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Mission_Settings_Objective")
         {
@@ -3059,7 +3042,7 @@ public partial class Mission_Maker11_10_20171 : Script
             }
 
             objectives.Add(objective);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Teleport_Objective")
         {
@@ -3070,7 +3053,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
             objective.ObjectiveStartTime = Game.GameTime;
             objective.ObjectiveRotation = ObjectiveRotation;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
 
             objectives.Add(objective);
@@ -3080,7 +3063,7 @@ public partial class Mission_Maker11_10_20171 : Script
             Function.Call(Hash.TASK_PAUSE, Game.Player.Character, 1000);
             Game.FadeScreenOut(1500);
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
         }
         if (objectiveType == "Follow_Actor")
         {
@@ -3119,7 +3102,7 @@ public partial class Mission_Maker11_10_20171 : Script
             objective.Follow_Actor_Max_Distance_Failed_Text = follow_actor_max_failed_distance_text;
             objective.Follow_Actor_Max_Distance = follow_actor_max_distance;
             objective.Follow_Actor_Max_Warning_Distance = follow_actor_max_warning_distance;
-            objective.ObjectivePosition = missionPosition2;
+            objective.ObjectivePosition = objectivePosition;
 
             objectives.Add(objective);
 
@@ -3159,7 +3142,7 @@ public partial class Mission_Maker11_10_20171 : Script
             }
 
             UI.ShowSubtitle(text, 10000);
-            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_Vehicles, mission_PropsCount, mission_Pickup_Props_Count, objectivemessages);
+            AddActorsVehicles(objective, (int)mission_flow, mission_ActorsCount, mission_VehiclesCount, mission_PropsCount, mission_Pickup_Props_Count, objectiveMessagesCount);
             // Follow_Actor_Float is reset for every new Follow_Actor objective, so a value from an
             // earlier follow does not carry over.
             Follow_Actor_Float = 0f;
