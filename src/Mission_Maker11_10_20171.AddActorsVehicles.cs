@@ -77,7 +77,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 bool bool_placeOnGround = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "PlaceOnGround", true);
                 // The key is spelled "FreesePosition" in the save file, and reading must use the
                 // same spelling.
-                bool bool_freeSpawnPosition = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "FreesePosition", false);
+                bool bool_freezePosition = missionData.GetValue<bool>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "FreesePosition", false);
                 float positionX = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "positionX", 0);
                 float positionY = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "positionY", 0);
                 float positionZ = missionData.GetValue<float>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "positionZ", 0);
@@ -87,19 +87,19 @@ public partial class Mission_Maker11_10_20171 : Script
                 // Props have two separate lists, each with its own count key: "NeededForCount"
                 // feeds the number/type pairs, and "Needed_For_Prop_Objective_Count" feeds the
                 // prop-objective list.
-                int Needed_For_Prop_Objective_Count = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "NeededForCount", 0);
+                int NeededForCount = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "NeededForCount", 0);
 
-                MissionProp mp = new MissionProp(propModel, (new Vector3(positionX, positionY, positionZ)), (new Vector3(rotationX, rotationY, rotationZ)), false, bool_placeOnGround, bool_freeSpawnPosition);
+                MissionProp mp = new MissionProp(propModel, (new Vector3(positionX, positionY, positionZ)), (new Vector3(rotationX, rotationY, rotationZ)), false, bool_placeOnGround, bool_freezePosition);
                 if (Edit_Mode)
                 {
                     mp.prop.AddBlip();
                 }
                 int NeededForPropObjectiveCount;
-                for (int i = 0; i < Needed_For_Prop_Objective_Count; i++)
+                for (int i = 0; i < NeededForCount; i++)
                 {
-                    int Obj2 = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "NeededForObjectiveNumber[" + i + "]", 0);
+                    int objectiveNumber = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "NeededForObjectiveNumber[" + i + "]", 0);
                     string type = missionData.GetValue<string>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "NeededForObjectiveType[" + i + "]", "");
-                    mp.NeededForObjectiveNumber.Add(Obj2);
+                    mp.NeededForObjectiveNumber.Add(objectiveNumber);
                     mp.NeededForObjectiveType.Add(type);
                 }
                 {
@@ -107,10 +107,10 @@ public partial class Mission_Maker11_10_20171 : Script
 
                     for (int n = 0; n < NeededForPropObjectiveCount; n++)
                     {
-                        int Obj2 = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "ObjectiveNumber[" + n + "]", 0);
+                        int objectiveNumber = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Props[" + p + "]" + "ObjectiveNumber[" + n + "]", 0);
                         // Each entry references mp.prop, so the prop must be created before this
                         // loop runs.
-                        mp.Needed_For_Prop_Objective.Add(new NeededForPropObjective(mp.prop, Obj2));
+                        mp.Needed_For_Prop_Objective.Add(new NeededForPropObjective(mp.prop, objectiveNumber));
 
                     }
                 }
@@ -140,8 +140,8 @@ public partial class Mission_Maker11_10_20171 : Script
                     MissionPickupProp mpp = new MissionPickupProp(propModel, (new Vector3(positionX, positionY, positionZ)), (new Vector3(rotationX, rotationY, rotationZ)), false, false, false, value, true);
                     for (int i = 0; i < Needed_For_Pickup_Prop_Objective_Count; i++)
                     {
-                        int Obj2 = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Pickup_Props[" + pp + "]" + "Needed_For_Pickup_Prop_Objective[" + i + "]", 0);
-                        mpp.Needed_For_Pickup_Prop_Objective.Add(new NeededForPickupPropObjective(Obj2));
+                        int objectiveNumber = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Pickup_Props[" + pp + "]" + "Needed_For_Pickup_Prop_Objective[" + i + "]", 0);
+                        mpp.Needed_For_Pickup_Prop_Objective.Add(new NeededForPickupPropObjective(objectiveNumber));
                     }
                     Obj.mission_Pickup_Props.Add(mpp);
                 }
@@ -150,8 +150,8 @@ public partial class Mission_Maker11_10_20171 : Script
                     MissionPickupProp mpp = new MissionPickupProp(propModel, (new Vector3(positionX, positionY, positionZ)), (new Vector3(rotationX, rotationY, rotationZ)), false, false, true, value, false);
                     for (int i = 0; i < Needed_For_Pickup_Prop_Objective_Count; i++)
                     {
-                        int Obj2 = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Pickup_Props[" + pp + "]" + "Needed_For_Pickup_Prop_Objective[" + i + "]", 0);
-                        mpp.Needed_For_Pickup_Prop_Objective.Add(new NeededForPickupPropObjective(Obj2));
+                        int objectiveNumber = missionData.GetValue<int>("Objectives", "Objectives[" + index + "]" + "mission_Pickup_Props[" + pp + "]" + "Needed_For_Pickup_Prop_Objective[" + i + "]", 0);
+                        mpp.Needed_For_Pickup_Prop_Objective.Add(new NeededForPickupPropObjective(objectiveNumber));
                     }
                     Obj.mission_Pickup_Props.Add(mpp);
                 }

@@ -36,7 +36,7 @@ public partial class Mission_Maker11_10_20171 : Script
 
                             // Only other Follow_Actor objectives are checked. A spot closer than 2
                             // units to one of them is rejected and nothing is added.
-                            if (World.GetDistance(Spawn_loc, (Vector3)objectives[i].ObjectivePosition) < 2)
+                            if (World.GetDistance(Spawn_loc, objectives[i].ObjectivePosition) < 2)
                             {
                                 Game.PlaySound("ERROR", "HUD_FRONTEND_DEFAULT_SOUNDSET");
                                 UI.Notify("Too Close");

@@ -29,7 +29,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
         // Shows a spinner with "Loading <TITLE>" for the whole load. It is taken down by
         // _REMOVE_LOADING_PROMPT at the end of the method.
         Function.Call(Hash._SET_LOADING_PROMPT_TEXT_ENTRY, "STRING");
-        Function.Call(Hash._ADD_TEXT_COMPONENT_STRING, "Loading " + TITLE.ToString());
+        Function.Call(Hash._ADD_TEXT_COMPONENT_STRING, "Loading " + TITLE);
         Function.Call(Hash._SHOW_LOADING_PROMPT, 5);
 
 
@@ -400,7 +400,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 // its own look on the map. The Name matches the type string.
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)12;
-                newBlip.Color = (BlipColor)1;
+                newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Kill_Actors";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -422,8 +422,8 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.GoTo_Actor_Remove_Blip = removeBlip;
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
-                newBlip.Sprite = (BlipSprite)280;
-                newBlip.Color = (BlipColor)1;
+                newBlip.Sprite = BlipSprite.Friend;
+                newBlip.Color = BlipColor.Red;
                 newBlip.Name = "GoTo_Actor";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -451,7 +451,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)12;
-                newBlip.Color = (BlipColor)3;
+                newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Enter_Vehicle";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -467,7 +467,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)12;
-                newBlip.Color = (BlipColor)1;
+                newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Destroy_Vehicle";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -488,7 +488,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)161;
-                newBlip.Color = (BlipColor)0;
+                newBlip.Color = BlipColor.White;
                 newBlip.Name = "Leave_Area";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -522,7 +522,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)430;
-                newBlip.Color = (BlipColor)0;
+                newBlip.Color = BlipColor.White;
                 newBlip.Name = "Timed_Section";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -548,7 +548,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)14;
-                newBlip.Color = (BlipColor)66;
+                newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Hint_Objective";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -604,7 +604,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)14;
-                newBlip.Color = (BlipColor)66;
+                newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Set_Player_Actor_Objective";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -914,7 +914,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)184;
-                newBlip.Color = (BlipColor)0;
+                newBlip.Color = BlipColor.White;
                 newBlip.Name = "Cutscenes_Objective";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -954,7 +954,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)14;
-                newBlip.Color = (BlipColor)66;
+                newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Mission_Settings_Objective";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -975,7 +975,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 // separately as ObjectivePosition.
                 Blip newBlip = World.CreateBlip(Spawn_loc);
                 newBlip.Sprite = (BlipSprite)13;
-                newBlip.Color = (BlipColor)2;
+                newBlip.Color = BlipColor.Green;
                 newBlip.Name = "Teleport_Objective";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectiveRotation = rotation;
@@ -999,9 +999,9 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 var follow_actor_max_distance_warning_text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Follow_Actor_Max_Distance_Warning_Text", "");
                 var follow_actor_use_max_failed_distance = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]Follow_Actor_Use_Max_Failed_Distance", false);
                 var follow_actor_max_distance_faileded_text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Follow_Actor_Max_Distance_Failed_Text", "");
-                // Despite the variable name this is a float distance, defaulting to 40, stored as
+                // A float distance, defaulting to 40, stored as
                 // Follow_Actor_Max_Warning_Distance.
-                var follow_actor_max_distance_near_faileded_text = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Follow_Actor_Max_Warning_Distance", 40.00f);
+                var follow_actor_max_warning_distance = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Follow_Actor_Max_Warning_Distance", 40.00f);
 
                 var objective = new Objective("Follow_Actor");
                 objective.Text = text;
@@ -1018,11 +1018,11 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Follow_Actor_Use_Max_Failed_Distance = follow_actor_use_max_failed_distance;
                 objective.Follow_Actor_Max_Distance_Failed_Text = follow_actor_max_distance_faileded_text;
                 objective.Follow_Actor_Max_Distance = follow_actor_max_distance;
-                objective.Follow_Actor_Max_Warning_Distance = follow_actor_max_distance_near_faileded_text;
+                objective.Follow_Actor_Max_Warning_Distance = follow_actor_max_warning_distance;
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
-                newBlip.Sprite = (BlipSprite)280;
-                newBlip.Color = (BlipColor)3;
+                newBlip.Sprite = BlipSprite.Friend;
+                newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Follow_Actor";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;
@@ -1036,7 +1036,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)357;
-                newBlip.Color = (BlipColor)0;
+                newBlip.Color = BlipColor.White;
                 newBlip.Name = "Door_Control";
                 objective.ObjectiveBlip = newBlip;
 
@@ -1081,7 +1081,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)428;
-                newBlip.Color = (BlipColor)66;
+                newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Hacking";
                 objective.Text = text;
                 objective.ObjectiveBlip = newBlip;
@@ -1107,7 +1107,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)120;
-                newBlip.Color = (BlipColor)2;
+                newBlip.Color = BlipColor.Green;
                 newBlip.Name = "Safe Cracking";
                 objective.Text = text;
                 objective.ObjectiveBlip = newBlip;
@@ -1142,7 +1142,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 // No sprite is set for this blip, so it keeps the sprite World.CreateBlip gives
                 // it. Only the colour and name are set.
                 Blip newBlip = World.CreateBlip(objectivemPosition);
-                newBlip.Color = (BlipColor)1;
+                newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Random Spawn";
 
                 objective.ObjectiveBlip = newBlip;
@@ -1172,7 +1172,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.ObjectivePosition = objectivemPosition;
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)306;
-                newBlip.Color = (BlipColor)3;
+                newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Prop_Objective";
                 objective.ObjectiveBlip = newBlip;
 
@@ -1223,7 +1223,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.ObjectivePosition = objectivemPosition;
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)365;
-                newBlip.Color = (BlipColor)3;
+                newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Collect_Pickup";
                 objective.ObjectiveBlip = newBlip;
 
@@ -1253,7 +1253,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 Blip newBlip = World.CreateBlip(objectivemPosition);
                 newBlip.Sprite = (BlipSprite)430;
-                newBlip.Color = (BlipColor)1;
+                newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Timeout_Objective";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectivePosition = objectivemPosition;

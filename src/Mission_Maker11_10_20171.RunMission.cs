@@ -2478,7 +2478,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 if (cutscenes_Trans_Time != 0)
                 {
                     Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, startingCamera, mainCamera, (cutscenes_Trans_Time * 1000), true, true);
-                    Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, (int)(cutscenes_Trans_Time * 1000), 1, 0, 0);
+                    Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, cutscenes_Trans_Time * 1000, 1, 0, 0);
                 }
             }
 
@@ -2514,7 +2514,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 if (cutscenes_Trans_Time != 0)
                 {
                     Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, startingCamera, mainCamera, (cutscenes_Trans_Time * 1000), true, true);
-                    Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, (int)(cutscenes_Trans_Time * 1000), 1, 0, 0);
+                    Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, cutscenes_Trans_Time * 1000, 1, 0, 0);
                 }
             }
 
@@ -2560,7 +2560,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                         if (cutscenes_Trans_Time != 0)
                                         {
                                             Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, startingCamera, mainCamera, (cutscenes_Trans_Time * 1000), true, true);
-                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, (int)(cutscenes_Trans_Time * 1000), 1, 0, 0);
+                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, cutscenes_Trans_Time * 1000, 1, 0, 0);
                                         }
                                     }
                                 }
@@ -2609,7 +2609,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                         if (cutscenes_Trans_Time != 0)
                                         {
                                             Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, startingCamera, mainCamera, (cutscenes_Trans_Time * 1000), true, true);
-                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, (int)(cutscenes_Trans_Time * 1000), 1, 0, 0);
+                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, cutscenes_Trans_Time * 1000, 1, 0, 0);
                                         }
                                     }
                                 }
@@ -2652,7 +2652,7 @@ public partial class Mission_Maker11_10_20171 : Script
                 if (cutscenes_Trans_Time != 0)
                 {
                     Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, startingCamera, mainCamera, (cutscenes_Trans_Time * 1000), true, true);
-                    Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, (int)(cutscenes_Trans_Time * 1000), 1, 0, 0);
+                    Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, cutscenes_Trans_Time * 1000, 1, 0, 0);
                 }
             }
             if (cutscenes_Follow_Actor)
@@ -2698,7 +2698,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                         if (cutscenes_Trans_Time != 0)
                                         {
                                             Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, startingCamera, mainCamera, (cutscenes_Trans_Time * 1000), true, true);
-                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, (int)(cutscenes_Trans_Time * 1000), 1, 0, 0);
+                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, cutscenes_Trans_Time * 1000, 1, 0, 0);
                                         }
                                     }
                                 }
@@ -2751,7 +2751,7 @@ public partial class Mission_Maker11_10_20171 : Script
                                         if (cutscenes_Trans_Time != 0)
                                         {
                                             Function.Call(Hash.SET_CAM_ACTIVE_WITH_INTERP, startingCamera, mainCamera, (cutscenes_Trans_Time * 1000), true, true);
-                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, (int)(cutscenes_Trans_Time * 1000), 1, 0, 0);
+                                            Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, cutscenes_Trans_Time * 1000, 1, 0, 0);
                                         }
                                     }
                                 }
