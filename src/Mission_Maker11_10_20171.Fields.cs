@@ -675,8 +675,8 @@ public partial class Mission_Maker11_10_20171 : Script
     /// <summary>A hack objective gets one of these at random as its password.</summary>
     List<string> HackingPasswords = new List<string> { "password", "letmein", "qwerty", "dragon", "monkey", "sunshine", "shadow", "master" };
     /// <summary>The weapons and attachments of the player saved at mission start.</summary>
-    List<WeaponHash> WeaponList2 = Enum.GetValues(typeof(WeaponHash)).Cast<WeaponHash>().Where(w => w != WeaponHash.Unarmed).ToList();
-    List<WeaponComponent> WeaponComponentList2 = Enum.GetValues(typeof(WeaponComponent)).Cast<WeaponComponent>().Where(c => c != WeaponComponent.Invalid).ToList();
+    List<WeaponHash> AllWeapons = Enum.GetValues(typeof(WeaponHash)).Cast<WeaponHash>().Where(w => w != WeaponHash.Unarmed).ToList();
+    List<WeaponComponent> AllWeaponComponents = Enum.GetValues(typeof(WeaponComponent)).Cast<WeaponComponent>().Where(c => c != WeaponComponent.Invalid).ToList();
 
     //##########################MODES#############################################################
 

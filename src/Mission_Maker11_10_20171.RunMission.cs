@@ -165,28 +165,28 @@ public partial class Mission_Maker11_10_20171 : Script
             // weapon is current. Line 174 puts it back.
             WeaponHash player_weapon_check = Game.Player.Character.Weapons.Current.Hash;
 
-            // Only weapons listed in WeaponList2 are saved. A weapon the player owns that is not
+            // Only weapons listed in AllWeapons are saved. A weapon the player owns that is not
             // in that list is not restored.
-            for (int i = 0; i < WeaponList2.Count; i++)
+            for (int i = 0; i < AllWeapons.Count; i++)
             {
-                if (Game.Player.Character.Weapons.HasWeapon(WeaponList2[i]))
+                if (Game.Player.Character.Weapons.HasWeapon(AllWeapons[i]))
                 {
                     PlayerWeapons PlayerWeaps = new PlayerWeapons();
 
                     // Ammo, tint and components can only be read from the current weapon, so each
                     // weapon the player owns is equipped in turn.
-                    Game.Player.Character.Weapons.Select(WeaponList2[i]);
+                    Game.Player.Character.Weapons.Select(AllWeapons[i]);
                     PlayerWeaps.Weapon = Game.Player.Character.Weapons.Current.Hash;
                     PlayerWeaps.Weapons_ammo = Game.Player.Character.Weapons.Current.Ammo;
                     PlayerWeaps.Weapons_ammo_in_clip = Game.Player.Character.Weapons.Current.AmmoInClip;
                     PlayerWeaps.Weapons_Tint = Game.Player.Character.Weapons.Current.Tint;
-                    for (int j = 0; j < WeaponComponentList2.Count; j++)
+                    for (int j = 0; j < AllWeaponComponents.Count; j++)
                     {
-                        // Each component in WeaponComponentList2 is tested against the current
+                        // Each component in AllWeaponComponents is tested against the current
                         // weapon. Components that do not fit the weapon simply report as inactive.
-                        if (Game.Player.Character.Weapons.Current.IsComponentActive(WeaponComponentList2[j]))
+                        if (Game.Player.Character.Weapons.Current.IsComponentActive(AllWeaponComponents[j]))
                         {
-                            PlayerWeaps.Weapons_Componants.Add(WeaponComponentList2[j]);
+                            PlayerWeaps.Weapons_Componants.Add(AllWeaponComponents[j]);
                         }
                     }
 

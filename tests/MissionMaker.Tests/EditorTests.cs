@@ -185,7 +185,7 @@ public class EditorTests
         {
             ActorNeededByObjectiveTwo(run);
             run.Objectives[1].mission_Actors[0].NeededForObjectiveHint.Add(1);
-            Checkpointless(run);
+            MoveActorToObjectiveTwo(run);
             UIMenu delete = run.Get<UIMenu>("DeleteObjectivesMissionsMenu");
             run.Tick();
             run.Choose("DeleteObjectivesMissionsMenu", delete.MenuItems[1]);
@@ -202,7 +202,7 @@ public class EditorTests
     /// <summary>
     /// The actor of objective 1 moves to objective 2, so that deleting objective 1 keeps it.
     /// </summary>
-    static void Checkpointless(ScriptRun run)
+    static void MoveActorToObjectiveTwo(ScriptRun run)
     {
         Actors actor = run.Objectives[1].mission_Actors[0];
         run.Objectives[1].mission_Actors.Clear();
