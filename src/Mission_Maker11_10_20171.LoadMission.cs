@@ -58,14 +58,14 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
         {
             // The key casing differs between X ("positionX") and Y/Z ("PositionY", "PositionZ").
             // Lookups must use exactly these spellings to find the saved values.
-            var objectivemPosition = new Vector3(
+            var objectivePosition = new Vector3(
                         missionData.GetValue<float>("Objectives", "Objectives[" + i + "]positionX", 0),
                         missionData.GetValue<float>("Objectives", "Objectives[" + i + "]PositionY", 0),
                         missionData.GetValue<float>("Objectives", "Objectives[" + i + "]PositionZ", 0));
 
-            var objectivemHeading = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Heading", 0);
+            var objectiveHeading = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Heading", 0);
 
-            var objectivemType = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Type", "");
+            var objectiveType = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Type", "");
 
             var colorR = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]ColorR", 100);
             var colorG = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]ColorG", 100);
@@ -83,7 +83,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
             // The player start objective. Everything after its Objective is added addresses
             // objectives[0], so this branch relies on the Player_Start entry being the first
             // objective appended to objectives.
-            if (objectivemType == "Player_Start")
+            if (objectiveType == "Player_Start")
             {
                 // "player_zero" is the model used when none was saved. It is also the name later
                 // used to select the entry in PlayerSelectButton.
@@ -135,7 +135,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 // The start ped is an editor placeholder. It cannot be targeted, ignores world
                 // events, is collision proof and persistent, so it stays where it was placed while
                 // the mission is edited.
-                var missionPlayer = new MissionPlayer(model, objectivemPosition, objectivemHeading);
+                var missionPlayer = new MissionPlayer(model, objectivePosition, objectiveHeading);
                 missionPlayer.missionPlayer.CanBeTargetted = false;
                 missionPlayer.missionPlayer.BlockPermanentEvents = true;
                 missionPlayer.missionPlayer.IsCollisionProof = true;
@@ -310,18 +310,18 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 // same order is kept by every branch.
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Startpoint")
+            if (objectiveType == "Startpoint")
             {
                 // The Startpoint colour is read as a whole Color, defaulting to yellow. It is used
                 // for both marker colours passed to CheckpointPlus.
                 var color = missionData.GetValue<Color>("Objectives", "Objectives[" + i + "]Color", System.Drawing.Color.Yellow);
                 // The Startpoint always uses marker type 45 with fixed size and trigger values.
                 // Only its colour and position come from the file.
-                var objective = new Objective(new CheckpointPlus(45, color, color, objectivemPosition, 1, 1, 1, 2, 0, 0, false, false, false));
+                var objective = new Objective(new CheckpointPlus(45, color, color, objectivePosition, 1, 1, 1, 2, 0, 0, false, false, false));
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Checkpoint")
+            if (objectiveType == "Checkpoint")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var text2 = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text2", "");
@@ -356,7 +356,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 // Colours are rebuilt from separate A, R, G and B ints with FromArgb. The values
                 // are expected in 0 to 255. The heading and reserved value are passed straight to
                 // CheckpointPlus.
-                var objective = new Objective(new CheckpointPlus(markerType, Color.FromArgb(chkpntColorA, chkpntColorR, chkpntColorG, chkpntColorB), Color.FromArgb(iconColorA, iconColorR, iconColorG, iconColorB), objectivemPosition, diameter, minHight, maxHight, triggerDist, objectivemHeading, reserved, playSound, loseWanted, stopVehicle));
+                var objective = new Objective(new CheckpointPlus(markerType, Color.FromArgb(chkpntColorA, chkpntColorR, chkpntColorG, chkpntColorB), Color.FromArgb(iconColorA, iconColorR, iconColorG, iconColorB), objectivePosition, diameter, minHight, maxHight, triggerDist, objectiveHeading, reserved, playSound, loseWanted, stopVehicle));
                 objective.Text = text;
                 objective.Text2 = text2;
                 objective.Text3 = text3;
@@ -373,7 +373,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Kill_Actors")
+            if (objectiveType == "Kill_Actors")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var text2 = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text2", "");
@@ -398,16 +398,16 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 // Blip sprite and colour numbers are fixed per objective type, so each type keeps
                 // its own look on the map. The Name matches the type string.
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)12;
                 newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Kill_Actors";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "GoTo_Actor")
+            if (objectiveType == "GoTo_Actor")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var changToCompanion = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]GoTo_Actor_ChangToCompanion", true);
@@ -421,16 +421,16 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.GoTo_Actor_Distance = actorsDistance;
                 objective.GoTo_Actor_Remove_Blip = removeBlip;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = BlipSprite.Friend;
                 newBlip.Color = BlipColor.Red;
                 newBlip.Name = "GoTo_Actor";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Enter_Vehicle")
+            if (objectiveType == "Enter_Vehicle")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 // The failure message for this type is saved under "FaildText", not "Failed_Text".
@@ -449,32 +449,32 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.EnterVehicle_SetIsWanted = isWanted;
                 objective.EnterVehicle_SeatIndex = seatIndex;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)12;
                 newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Enter_Vehicle";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Destroy_Vehicle")
+            if (objectiveType == "Destroy_Vehicle")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
 
                 var objective = new Objective("Destroy_Vehicle");
                 objective.Text = text;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)12;
                 newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Destroy_Vehicle";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Leave_Area")
+            if (objectiveType == "Leave_Area")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 // The leave distance defaults to 5.0 when not saved.
@@ -486,16 +486,16 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Leave_Area_Distance = leaveArea_Distance;
                 objective.Leave_Area_Use_Objective_Position = usePosition;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)161;
                 newBlip.Color = BlipColor.White;
                 newBlip.Name = "Leave_Area";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Timed_Section")
+            if (objectiveType == "Timed_Section")
             {
                 // This type reads its failure message from "FailedText", a third spelling beside
                 // "Failed_Text" and "FaildText".
@@ -520,16 +520,16 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Timed_Section_Min = tsMin;
                 objective.Timed_Section_Sec = tsSec;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)430;
                 newBlip.Color = BlipColor.White;
                 newBlip.Name = "Timed_Section";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Hint_Objective")
+            if (objectiveType == "Hint_Objective")
             {
                 var hintText = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var hintTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Hint_Time", 0);
@@ -546,16 +546,16 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Hint_Use_Actor = hintUseActor;
                 objective.Hint_Use_Vehicle = hintUseVehicle;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)14;
                 newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Hint_Objective";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Set_Player_Actor_Objective")
+            if (objectiveType == "Set_Player_Actor_Objective")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var changePlayer = missionData.GetValue<bool>("Objectives", "Objectives[" + i + "]SetPlayerActor_Use_Player", true);
@@ -602,12 +602,12 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Task_TalkingAnimation = taskTalkAnim;
                 objective.Task_Time = taskTime;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)14;
                 newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Set_Player_Actor_Objective";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
 
                 // Tasks are stored as Task_List[0] up to Task_List[TaskListCount-1]. Each is
@@ -617,9 +617,9 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 {
                     for (var item1 = 0; item1 < taskListCount; item1++)
                     {
-                        var msgTaskType = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]Type", "Default");
-                        if (msgTaskType == "") { msgTaskType = "Default"; }
-                        if (msgTaskType == "Pause")
+                        var taskType = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]Type", "Default");
+                        if (taskType == "") { taskType = "Default"; }
+                        if (taskType == "Pause")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
@@ -629,7 +629,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveStartTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
                             objective.TaskList.Add(new TaskSegment(new PauseTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime)));
                         }
-                        if (msgTaskType == "UseMoblePhone")
+                        if (taskType == "UseMoblePhone")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
@@ -637,7 +637,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveStartTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
                             objective.TaskList.Add(new TaskSegment(new UseMoblePhoneTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime)));
                         }
-                        if (msgTaskType == "TalkingTask")
+                        if (taskType == "TalkingTask")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
@@ -645,7 +645,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var objectiveStartTime = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]time", 1);
                             objective.TaskList.Add(new TaskSegment(new TalkingTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime)));
                         }
-                        if (msgTaskType == "ScenarioTask")
+                        if (taskType == "ScenarioTask")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
@@ -654,7 +654,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                             var scenarioAnim = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]Scenario", "NONE");
                             objective.TaskList.Add(new TaskSegment(new ScenarioTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime, scenarioAnim)));
                         }
-                        if (msgTaskType == "GestureAnimationTask")
+                        if (taskType == "GestureAnimationTask")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
@@ -667,7 +667,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                             objective.TaskList.Add(new TaskSegment(new GestureAnimationTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveStartTime, animName)));
                         }
-                        if (msgTaskType == "BlockNonTemporaryEvents")
+                        if (taskType == "BlockNonTemporaryEvents")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
@@ -676,7 +676,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                             objective.TaskList.Add(new TaskSegment(new BlockEventsTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), blocked)));
                         }
-                        if (msgTaskType == "HandsUp")
+                        if (taskType == "HandsUp")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0);
@@ -686,7 +686,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                             objective.TaskList.Add(new TaskSegment(new HandsUpTask(new Vector3(objectiveTaskPositionX, objectiveTaskPositionY, objectiveTaskPositionZ), objectiveTimeMS, facePlayer)));
                         }
-                        if (msgTaskType == "AchieveHeading")
+                        if (taskType == "AchieveHeading")
                         {
                             var objectiveTaskPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var objectiveTaskPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -697,7 +697,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                         }
                         // WalkTo reads its target from Destination keys rather than Position keys,
                         // plus a rotation, speed and a straight-line flag.
-                        if (msgTaskType == "WalkTo")
+                        if (taskType == "WalkTo")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]DestinationX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]DestinationY", 0.00f);
@@ -712,7 +712,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                         // found by searching every loaded objective's mission_Vehicles for a
                         // NeededForSetPlayerActor link whose TaskIndex matches this task and whose
                         // ObjectiveNumber is i.
-                        if (msgTaskType == "EnterVehicle")
+                        if (taskType == "EnterVehicle")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -751,7 +751,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                         }
                         // Drive takes fifteen arguments in a fixed order. stopActors comes before
                         // evadeVehicle in the constructor call even though it is read after it.
-                        if (msgTaskType == "Drive")
+                        if (taskType == "Drive")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -777,7 +777,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                         // VehicleFollowActor links to an actor the same way EnterVehicle links to
                         // a vehicle. It searches NeededForSetPlayerActorTask on mission_Actors for
                         // a matching TaskIndex and objective number i.
-                        if (msgTaskType == "VehicleFollowActor")
+                        if (taskType == "VehicleFollowActor")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -813,7 +813,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                                 }
                             }
                         }
-                        if (msgTaskType == "VehicleSubTaskAttackPlayerTask")
+                        if (taskType == "VehicleSubTaskAttackPlayerTask")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -823,7 +823,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                         }
                         // The type string includes "(Player)", so it must be compared exactly as
                         // saved.
-                        if (msgTaskType == "VehicleFollow(Player)")
+                        if (taskType == "VehicleFollow(Player)")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -835,7 +835,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                             objective.TaskList.Add(new TaskSegment(new VehicleFollowTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, minDistance)));
                         }
-                        if (msgTaskType == "VehicleHeliTask")
+                        if (taskType == "VehicleHeliTask")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -848,7 +848,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                             objective.TaskList.Add(new TaskSegment(new VehicleHeliTask(new Vector3(targetPositionX, targetPositionY, targetPositionZ), speed, hight, followPlayer, attackPlayer, land)));
                         }
-                        if (msgTaskType == "VehiclePlaneTask")
+                        if (taskType == "VehiclePlaneTask")
                         {
                             var targetPositionX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionX", 0.00f);
                             var targetPositionY = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Task_List[" + item1 + "]PositionY", 0.00f);
@@ -866,7 +866,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 }
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Cutscenes_Objective")
+            if (objectiveType == "Cutscenes_Objective")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var time = missionData.GetValue<int>("Objectives", "Objectives[" + i + "]Cutscenes_Time", 5);
@@ -912,16 +912,16 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Cutscenes_Follow_Hieght = followHight;
                 objective.Cutscenes_Follow_Angle = followAngle;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)184;
                 newBlip.Color = BlipColor.White;
                 newBlip.Name = "Cutscenes_Objective";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Mission_Settings_Objective")
+            if (objectiveType == "Mission_Settings_Objective")
             {
                 var timeOfDay = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]MissionSettings_TimesOfDay", "Current");
                 var weather = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]MissionSettings_Weather", "Current");
@@ -952,16 +952,16 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.MissionSettings_StartMusic = startMusic;
                 objective.MissionSettings_StopMusic = stopMusic;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)14;
                 newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Mission_Settings_Objective";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Teleport_Objective")
+            if (objectiveType == "Teleport_Objective")
             {
                 var message = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 // The rotation stored for the teleport is read here and applied to
@@ -971,7 +971,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 var objective = new Objective("Teleport_Objective");
                 objective.Text = message;
 
-                // The teleport blip is placed at Spawn_loc, while objectivemPosition is stored
+                // The teleport blip is placed at Spawn_loc, while objectivePosition is stored
                 // separately as ObjectivePosition.
                 Blip newBlip = World.CreateBlip(Spawn_loc);
                 newBlip.Sprite = (BlipSprite)13;
@@ -979,11 +979,11 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 newBlip.Name = "Teleport_Objective";
                 objective.ObjectiveBlip = newBlip;
                 objective.ObjectiveRotation = rotation;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Follow_Actor")
+            if (objectiveType == "Follow_Actor")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var failedText = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Failed_Text", "");
@@ -1020,21 +1020,21 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Follow_Actor_Max_Distance = follow_actor_max_distance;
                 objective.Follow_Actor_Max_Warning_Distance = follow_actor_max_warning_distance;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = BlipSprite.Friend;
                 newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Follow_Actor";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Door_Control")
+            if (objectiveType == "Door_Control")
             {
                 var objective = new Objective("Door_Control");
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)357;
                 newBlip.Color = BlipColor.White;
                 newBlip.Name = "Door_Control";
@@ -1067,7 +1067,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 }
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Hack_Objective")
+            if (objectiveType == "Hack_Objective")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var hackPropX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]Hack_Prop_PositionX", 0);
@@ -1079,13 +1079,13 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 var objective = new Objective("Hack_Objective");
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)428;
                 newBlip.Color = BlipColor.Yellow;
                 newBlip.Name = "Hacking";
                 objective.Text = text;
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
 
                 objective.Hack_Prop_Position = new Vector3(hackPropX, hackPropY, hackPropZ);
                 objective.Hack_Anim = animation;
@@ -1094,7 +1094,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Safe_Cracking_Objective")
+            if (objectiveType == "Safe_Cracking_Objective")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 var safeCrackPropX = missionData.GetValue<float>("Objectives", "Objectives[" + i + "]SafeCracking_Prop_PositionX", 0);
@@ -1105,20 +1105,20 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
 
                 var objective = new Objective("Safe_Cracking_Objective");
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)120;
                 newBlip.Color = BlipColor.Green;
                 newBlip.Name = "Safe Cracking";
                 objective.Text = text;
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objective.SafeCracking_Prop_Position = new Vector3(safeCrackPropX, safeCrackPropY, safeCrackPropZ);
                 objective.SafeCracking_Prop_Model = safeCrackPropModel;
 
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Random_Spawn_Objective")
+            if (objectiveType == "Random_Spawn_Objective")
             {
                 // Every spawn setting has a default, so a Random_Spawn entry with only a Type
                 // still loads.
@@ -1141,12 +1141,12 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 var objective = new Objective("Random_Spawn_Objective");
                 // No sprite is set for this blip, so it keeps the sprite World.CreateBlip gives
                 // it. Only the colour and name are set.
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Random Spawn";
 
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objective.Random_Actors_Actor_Model_Name = rAActorModel;
                 objective.Random_Actors_Vehicle_Model_Name = rAVehicleModel;
                 objective.Random_Actors_Vehicle_Primary_Color = rAPrimaryColor;
@@ -1166,11 +1166,11 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Prop_Objective")
+            if (objectiveType == "Prop_Objective")
             {
                 var objective = new Objective("Prop_Objective");
-                objective.ObjectivePosition = objectivemPosition;
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                objective.ObjectivePosition = objectivePosition;
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)306;
                 newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Prop_Objective";
@@ -1217,11 +1217,11 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 }
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Collect_Pickup")
+            if (objectiveType == "Collect_Pickup")
             {
                 var objective = new Objective("Collect_Pickup");
-                objective.ObjectivePosition = objectivemPosition;
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                objective.ObjectivePosition = objectivePosition;
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)365;
                 newBlip.Color = BlipColor.Blue;
                 newBlip.Name = "Collect_Pickup";
@@ -1238,7 +1238,7 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
-            if (objectivemType == "Timeout_Objective")
+            if (objectiveType == "Timeout_Objective")
             {
                 var text = missionData.GetValue<string>("Objectives", "Objectives[" + i + "]Text", "");
                 // The limit is kept as minutes plus seconds, so Min 2 and Sec 15 describes 135
@@ -1251,12 +1251,12 @@ public partial class Mission_Maker11_10_20171 : GTA.Script
                 objective.Timeout_Min = min;
                 objective.Timeout_Sec = sec;
 
-                Blip newBlip = World.CreateBlip(objectivemPosition);
+                Blip newBlip = World.CreateBlip(objectivePosition);
                 newBlip.Sprite = (BlipSprite)430;
                 newBlip.Color = BlipColor.Red;
                 newBlip.Name = "Timeout_Objective";
                 objective.ObjectiveBlip = newBlip;
-                objective.ObjectivePosition = objectivemPosition;
+                objective.ObjectivePosition = objectivePosition;
                 objectives.Add(objective);
                 AddActorsVehicles(objective, i, actorsCount, vehiclesCount, propsCount, pickup_propsCount, messages);
             }
